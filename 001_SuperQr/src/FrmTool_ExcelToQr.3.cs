@@ -1,0 +1,333 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Web;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using SuperQr.Core;
+using SuperQr.Core.Impl;
+using ZXing;
+using Newtonsoft.Json;
+
+namespace SuperQr
+{
+    public partial class FrmTool_ExcelToQr : DockContent
+    {
+        private Font _regFont;
+        private Brush _regBrush;
+        private Brush _regBrushBG;
+
+        private GroupBox gb_qr_preview;
+
+        private ImageWindowCtrl imageWindowCtrl1;
+        private TextBox txt_qr_preview_value;
+        private CheckBox chk_show_auto;
+
+        #region private
+
+        /// <summary>
+        /// Builds one code image from a data row, adds the optional caption block under it, then
+        /// saves it as a PNG unless previewing, and always shows the result in the preview panel.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CreateOneQr(ObbeTroArgs args,
+                                 FrmTool_ExcelToQr.qr_format_args format,
+                                 FrmTool_ExcelToQr.qr_picture_data_args args3,
+                                 DataRow dr,
+                                 bool preview,
+                                 string path,
+                                 int idx = 0)
+        {
+            string c = "";
+
+            // Line numbers set the order of parts in the content; OrderBy is stable, so items
+            // sharing a line number keep their list order.
+            IOrderedEnumerable<qr_format_args._format_item> items = format.items.OrderBy((one) => one.line_no);
+
+            if (args.BarcodeFormat == BarcodeFormat.QR_CODE)
+            {
+                if (format.format_title == "text")
+                {
+                    foreach (qr_format_args._format_item item in items)
+                    {
+                        string line = string.Format("{0}{1}{2}", item.format_key_column, format.separator, dr[item.format_value_column]);
+
+                        c = c + "\r\n" + line;
+                    }
+
+                    // Each line is prefixed with a line break, so the leading break left before
+                    // the first line is trimmed here. Trim also strips line breaks at the end of
+                    // the last cell value.
+                    c = c.Trim('\r', '\n');
+                }
+                else if (format.format_title == "json")
+                {
+                    Dictionary<string, string> values = new Dictionary<string, string>();
+
+                    foreach (qr_format_args._format_item one in items)
+                    {
+                        // A repeated key column overwrites the earlier value, so the JSON holds
+                        // one entry per distinct key, with the last item winning.
+                        values[one.format_key_column] = dr[one.format_value_column].ToString();
+                    }
+
+                    string json = JsonConvert.SerializeObject(values, format.json_indent == "1" ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None);
+
+                    c = json;
+                }
+                else if (format.format_title == "url")
+                {
+                    string query = "";
+                    int count = 0;
+
+                    foreach (qr_format_args._format_item one in items)
+                    {
+                        string value = "";
+
+                        value = dr[one.format_value_column].ToString();
+
+                        bool encode = format.url_encode == "1";
+
+                        if (encode)
+                        {
+                            // Only values are encoded; keys and the base address in format_value
+                            // are used as typed. With no items the result is the base address
+                            // followed by a bare "?".
+                            value = HttpUtility.UrlEncode(value, Encoding.UTF8);
+                        }
+
+                        string pair = one.format_key_column + "=" + value;
+
+                        bool first = count == 0;
+
+                        if (first)
+                        {
+                            query = query + pair;
+                        }
+                        else
+                        {
+                            query = query + "&" + pair;
+                        }
+
+                        count++;
+                    }
+
+                    string url = format.format_value + "?" + query;
+
+                    c = url;
+                }
+            }
+            else
+            {
+                // Barcodes take only the first item's value; the other items and the text, JSON or
+                // URL format are ignored.
+                foreach (qr_format_args._format_item one in items)
+                {
+                    c = string.Format("{0}", dr[one.format_value_column]);
+                    break;
+                }
+            }
+
+            // This check reads format.barcode_format, while the branch above reads
+            // args.BarcodeFormat.
+            if (!IsRegistered() && format.barcode_format == BarcodeFormat.QR_CODE)
+            {
+                // The notice goes in front, so for JSON and URL formats the content no longer
+                // parses as JSON or opens as a plain link.
+                c = "当前为未注册版本\r\n" + c;
+            }
+
+            // CurrentImageSource is read after Content is set, so the image reflects the final
+            // content, notice included.
+            args.Content = c;
+
+            Bitmap x = (Bitmap)args.CurrentImageSource;
+
+            // The first four rows (idx 0 to 3) get no visible mark; from the fifth on a label is
+            // painted at the top-left corner of the code image.
+            if (!IsRegistered() && idx > 3)
+            {
+                using (Graphics graphics = Graphics.FromImage(x))
+                {
+                    string mark = "未注册";
+
+                    SizeF markSize = graphics.MeasureString(mark, _regFont);
+
+                    graphics.FillRectangle(_regBrushBG, 4f, 4f, markSize.Width, markSize.Height);
+
+                    graphics.DrawString(mark, _regFont, this._regBrush, 4f, 4f);
+                }
+            }
+
+            Bitmap result = x;
+
+            if (args3.enabled == "1")
+            {
+                string text2 = "";
+
+                foreach (qr_picture_data_args._format_item item in args3.items.OrderBy((one) => one.line_no))
+                {
+                    string line = string.Format("{0}{1}{2}", item.format_key_column, args3.separator, dr[item.format_value_column]);
+
+                    text2 = text2 + "\r\n" + line;
+                }
+
+                text2 = text2.Trim('\r', '\n');
+
+                if (!String.IsNullOrWhiteSpace(text2))
+                {
+                    Font font = args3.font;
+                    Color color = args3.color;
+                    SolidBrush brush = new SolidBrush(color);
+
+                    Graphics measureGraphics = Graphics.FromImage(x);
+                    SizeF textSize = measureGraphics.MeasureString(text2 ?? "", font);
+                    measureGraphics.Dispose();
+
+                    string[] lines = text2.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+
+                    int topPadding = args3.top_padding;
+                    // Height of the whole caption block; it is sized once and reused for the
+                    // canvas height.
+                    int textHeight = (int)textSize.Height;
+                    int imageLeft = 0;
+                    int width = x.Width;
+                    int textWidth = (int)textSize.Width;
+
+                    // When the caption is wider than the code, the canvas widens to the caption
+                    // and the code is centred. Example: code 200 wide, caption 260 wide gives a
+                    // 260 canvas with the code at left 30.
+                    if (x.Width < textWidth)
+                    {
+                        width = textWidth;
+                        imageLeft = (textWidth - x.Width) / 2;
+                    }
+
+                    // Height adds one line_spacing per line even though spacing is only applied
+                    // after each line. Example: code 200 high, padding 10, text 48, spacing 4,
+                    // three lines gives 200 + 10 + 48 + 12 = 270.
+                    Bitmap py = new Bitmap(width,
+                                           x.Height + topPadding + textHeight + args3.line_spacing * lines.Length,
+                                           PixelFormat.Format32bppArgb);
+
+                    using (Graphics graphics = Graphics.FromImage(py))
+                    {
+                        // The canvas is 32bpp ARGB and otherwise transparent; the white fill gives
+                        // a solid background in the saved PNG.
+                        graphics.Clear(Color.White);
+                        graphics.InterpolationMode = InterpolationMode.High;
+                        graphics.SmoothingMode = SmoothingMode.HighQuality;
+                        graphics.CompositingQuality = CompositingQuality.HighQuality;
+
+                        graphics.DrawImage(x, imageLeft, 0, x.Width, x.Height);
+
+                        int top = x.Height + args3.top_padding;
+
+                        // draw text line
+                        string[] textLines = lines;
+
+                        int lineIndex = 0;
+
+                        while (lineIndex < textLines.Length)
+                        {
+                            string lineText = textLines[lineIndex];
+
+                            SizeF lineSize = graphics.MeasureString(lineText ?? "", font);
+
+                            int left = 0;
+
+                            bool alignLeft = args3.align == FrmTool_ExcelToQr_preview_header_pos.left;
+
+                            if (alignLeft)
+                            {
+                                left = args3.margin;
+                            }
+                            else
+                            {
+                                bool alignCenter = args3.align == FrmTool_ExcelToQr_preview_header_pos.center;
+
+                                if (alignCenter)
+                                {
+                                    left = (int)((width - lineSize.Width) / 2f);
+                                }
+                                else
+                                {
+                                    bool alignRight = args3.align == FrmTool_ExcelToQr_preview_header_pos.right;
+
+                                    if (alignRight)
+                                    {
+                                        // Any align value other than left, center or right leaves
+                                        // the line at x = 0.
+                                        left = (int)(width - lineSize.Width) - args3.margin;
+                                    }
+                                }
+                            }
+
+                            graphics.DrawString(lineText, font, brush, left, top);
+
+                            // Each line is measured on its own and advances by its own height plus
+                            // the spacing, so lines of different heights do not overlap.
+                            top += args3.line_spacing + (int)lineSize.Height;
+
+                            lineIndex++;
+                        }
+
+                        graphics.Dispose();
+                    }
+
+                    result = py;
+                }
+            }
+
+            if (!preview)
+            {
+                // The file name is the raw cell text. Rows sharing a value overwrite the same PNG,
+                // and an empty cell gives a file named just ".png".
+                string fileName = string.Format("{0}", dr[format.file_name_column]);
+
+                string filePath = Path.Combine(path, fileName + ".png");
+
+                result.Save(filePath, ImageFormat.Png);
+            }
+
+            txt_qr_preview_value.Text = c;
+
+            // Shows the final pixel size, caption block included, so the user sees what will be
+            // saved.
+            gb_qr_preview.Text = string.Format("二维码预览（{0}*{1}）", result.Width, result.Height);
+            imageWindowCtrl1.SetImage(result);
+
+            if (chk_show_auto.Checked)
+            {
+                imageWindowCtrl1.FitToWindow();
+            }
+        }
+        #endregion
+
+        #region events
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void dgv_picture_data_DataError(Object sender, DataGridViewDataErrorEventArgs e)
+        {
+            // Only errors in the first column get a message. Since ThrowException is left unset,
+            // errors in other columns fall to the grid's default handling.
+            bool c = e.ColumnIndex == 0;
+
+            if (c)
+            {
+                MessageBox.Show("请填写数字 --> " + e.Exception.Message);
+
+                return;
+            }
+        }
+
+        #endregion
+    }
+}

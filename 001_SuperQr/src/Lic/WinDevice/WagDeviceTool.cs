@@ -1,0 +1,48 @@
+using System;
+ 
+using System.Management;
+ 
+using System.Diagnostics;
+
+namespace SuperQr.Lic.WinDevice
+{
+    public class WagDeviceTool
+    {
+        /// <summary>
+        /// 将WMI查询结果输出到调试窗口
+        /// </summary>
+        /// <param name="search">WMI查询语句</param>
+        public static void ShowDebug(string search)
+        {
+            // Runs any management query text as given; a malformed query fails when Get is
+            // enumerated, not here.
+            var c = new ManagementObjectSearcher(search);
+
+            foreach (ManagementObject x in c.Get())
+            {
+                Debug.WriteLine("");
+                Debug.WriteLine("******");
+                Debug.WriteLine(x.Path);
+
+                foreach (var by in x.Properties)
+                {
+                    string cv = "";
+
+                    bool cw = false;
+
+                    // Null property values print as an empty string, so missing and empty values
+                    // look alike in the output.
+                    if (by.Value != null)
+                    {
+                        cw = true;
+
+                        cv = by.Value.ToString();
+                    }
+
+                    // Each line reads name=value followed by the management type name.
+                    Debug.WriteLine(by.Name + "=" + cv + "  " + by.Type.ToString());
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SuperQr.Core
+{
+    /// <summary>
+    /// Has no members, so instances carry no state or behavior.
+    /// </summary>
+    public class BoolFlags
+    {
+    }
+}
