@@ -187,11 +187,11 @@ namespace SuperQr
             // already had.
             if (this.rbtn_logo_border_type1.Checked)
             {
-                args.LogoBorderType = ObbeTroLogoBorderType.Raw;
+                args.LogoBorderType = ObbeTroLogoBorderType.None;
             }
             else if (this.rbtn_logo_border_type2.Checked)
             {
-                args.LogoBorderType = ObbeTroLogoBorderType.RectCorner;
+                args.LogoBorderType = ObbeTroLogoBorderType.Rect;
             }
             else if (this.rbtn_logo_border_type3.Checked)
             {

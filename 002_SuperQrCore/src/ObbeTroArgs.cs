@@ -114,5 +114,10 @@ namespace SuperQr.Core
         /// </summary>
         public int LogoBorderRectCornerRadius { get; set; }
 
+        /// <summary>
+        /// 码制（ZXing BarcodeFormat 的值）
+        /// </summary>
+        public int CodeType { get; set; }
+
     }
 }

@@ -853,6 +853,97 @@ namespace SuperQr.Core.ScreenshotCtrl
             TextRenderer.DrawText(g, sizeInfo, TextFont, rectangle, Color.White);
         }
         #endregion
+        #region 绘制图形
+        /// <summary>
+        /// 绘制所有已保存的操作
+        /// </summary>
+        /// <param name="g"></param>
+        private void DrawOperateList(Graphics g)
+        {
+            foreach (DrawObject data in this.OperateManager.OperateList)
+            {
+                using (Pen pen = new Pen(data.Color, data.PenWidth))
+                {
+                    switch (data.OperateType)
+                    {
+                        case OperateType.DrawRectangle:
+                            g.DrawRectangle(pen, (Rectangle)data.Data);
+                            break;
+                        case OperateType.DrawEllipse:
+                            g.DrawEllipse(pen, (Rectangle)data.Data);
+                            break;
+                        case OperateType.DrawArrow:
+                            Point[] points = (Point[])data.Data;
+                            DrawArrow(g, pen, points[0], points[1]);
+                            break;
+                        case OperateType.DrawText:
+                            DrawTextData textData = (DrawTextData)data.Data;
+                            if (textData.Completed)
+                            {
+                                using (SolidBrush brush = new SolidBrush(data.Color))
+                                {
+                                    g.DrawString(textData.Text, textData.Font, brush, textData.TextRect);
+                                }
+                            }
+                            break;
+                        case OperateType.DrawLine:
+                            g.DrawLines(pen, (Point[])data.Data);
+                            break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 绘制正在拖动中的图形
+        /// </summary>
+        /// <param name="g"></param>
+        /// <param name="end">鼠标当前位置</param>
+        private void DrawObject(Graphics g, Point end)
+        {
+            if (!_bMouseDown || !RectangleSelectImage.Contains(_Point_MouseDown))
+            {
+                return;
+            }
+            Rectangle rect = ImageBoundsToRect(Rectangle.FromLTRB(_Point_MouseDown.X, _Point_MouseDown.Y, end.X, end.Y));
+            using (Pen pen = new Pen(SelectedColor, PenWidth))
+            {
+                switch (DrawStyle)
+                {
+                    case DrawType.Rectangle:
+                        g.DrawRectangle(pen, rect);
+                        break;
+                    case DrawType.Ellipse:
+                        g.DrawEllipse(pen, rect);
+                        break;
+                    case DrawType.Arrow:
+                        DrawArrow(g, pen, _Point_MouseDown, end);
+                        break;
+                    case DrawType.Text:
+                        using (Pen dash = new Pen(SelectedColor) { DashStyle = DashStyle.Dash })
+                        {
+                            g.DrawRectangle(dash, rect);
+                        }
+                        break;
+                    case DrawType.Line:
+                        if (LinePointList.Count >= 2)
+                        {
+                            g.DrawLines(pen, LinePointList.ToArray());
+                        }
+                        break;
+                }
+            }
+        }
+
+        private static void DrawArrow(Graphics g, Pen pen, Point start, Point end)
+        {
+            using (AdjustableArrowCap cap = new AdjustableArrowCap(4, 4))
+            {
+                pen.CustomEndCap = cap;
+                g.DrawLine(pen, start, end);
+            }
+        }
+        #endregion
         #region 保存绘画区域 未涉及
         /// <summary>
         /// 保存绘画区域
