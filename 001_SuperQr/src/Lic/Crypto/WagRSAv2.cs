@@ -109,7 +109,7 @@ namespace SuperQr.Lic.Crypto
             {
                 var ss = sha.ComputeHash(b);
                 sha.Clear();
-                return WagFuncConvert.Bytes2HexStr(ss);
+                return WagMath.ByteArrayToHexString(ss);
             }
         }
 
@@ -166,7 +166,7 @@ namespace SuperQr.Lic.Crypto
         public static string SignatureGetHex(string keyPrivate, string src)
         {
             var ss = Signature(keyPrivate, src);
-            return WagFuncConvert.Bytes2HexStr(ss);
+            return WagMath.ByteArrayToHexString(ss);
         }
         /// 签名/用私钥加密，公钥解密
         /// string src 签名内容
