@@ -229,7 +229,7 @@ namespace SuperQr {
         internal static DialogResult ShowFormDialog(object form) => ((Form)form).ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeForm(object form, bool disposing) => ((Form)form).Dispose(disposing);
+        internal static void DisposeForm(object form, bool disposing) => ((FrmExcelToQr)form).Dispose(disposing);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void BeginInitialize(object component) => ((ISupportInitialize)component).BeginInit();

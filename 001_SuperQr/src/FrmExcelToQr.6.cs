@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using HWND = System.IntPtr;
 using SuperQr.Core.Impl;
-using SuperQr.Core.Secure;
 using System.Web;
 using System.Drawing.Imaging;
-using SuperQr.Secure;
 using System.Web.UI;
 
 namespace SuperQr
@@ -52,6 +50,8 @@ namespace SuperQr
             public partial class _format_item
             {
                 public String col { get; set; }
+                public String name { get; set; }
+                public int sort_index { get; set; }
             }
 
             public List<_format_item> items { get; set; }

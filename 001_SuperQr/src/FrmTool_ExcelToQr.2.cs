@@ -44,18 +44,18 @@ namespace SuperQr
         {
             qr_format_args args = new qr_format_args();
 
-            // If none of the three type buttons is checked, qr_type stays at its default from the
+            // If none of the three type buttons is checked, mode stays at its default from the
             // qr_format_args constructor.
-            if (rbtn_qr_type_text.Checked == true) { args.qr_type = "text"; }
-            else if (rbtn_qr_type_json.Checked == true) { args.qr_type = "json"; }
-            else if (rbtn_qr_type_url.Checked == true) { args.qr_type = "url"; }
+            if (rbtn_qr_type_text.Checked == true) { args.mode = "text"; }
+            else if (rbtn_qr_type_json.Checked == true) { args.mode = "json"; }
+            else if (rbtn_qr_type_url.Checked == true) { args.mode = "url"; }
 
-            args.qr_type_text_split = txt_qr_type_text_split.Text.Trim();
+            args.mode_text_split = txt_qr_type_text_split.Text.Trim();
             // Flags are passed as "1" or empty string rather than bool, so consumers must compare
             // against "1".
-            args.qr_type_json_format = (chk_set_qr_json_format.Checked == true ? "1" : "");
-            args.qr_type_url = txt_set_qr_url_root.Text.Trim();
-            args.qr_type_url_urlencode = (chk_set_qr_url_urlencode.Checked == true ? "1" : "");
+            args.mode_json_format = (chk_set_qr_json_format.Checked == true ? "1" : "");
+            args.mode_url_root = txt_set_qr_url_root.Text.Trim();
+            args.mode_url_encode = (chk_set_qr_url_urlencode.Checked == true ? "1" : "");
 
             args.items = new List<qr_format_args._format_item>();
 
@@ -73,14 +73,14 @@ namespace SuperQr
                 string col_name = dr["col"].ToString();
                 string show_name = dr["name"].ToString();
 
-                item = new qr_format_args._format_item(); { item.sort = sort; item.col = col_name; item.show_name = show_name; };
+                item = new qr_format_args._format_item(); { item.sort_index = sort; item.col = col_name; item.name = show_name; };
 
                 args.items.Add(item);
             }
 
-            args.qr_type_text_file_name_col = cbo_file_name_col.Text;
-            // SelectedIndex is -1 when nothing is chosen, and that passes through unchanged.
-            args.code_type = cbo_code_type.SelectedIndex;
+            args.filename_col = cbo_file_name_col.Text;
+            // SelectedValue is the chosen BarcodeFormat's int value, the one CreateOneQr compares.
+            args.code_type = (int)cbo_code_type.SelectedValue;
 
             return args;
         }
@@ -112,7 +112,7 @@ namespace SuperQr
                 string col_name = dr["col"].ToString();
                 string show_name = dr["name"].ToString();
 
-                qr_picture_data_args._format_item item = new qr_picture_data_args._format_item(); { item.sort = sort; item.col = col_name; item.show_name = show_name; };
+                qr_picture_data_args._format_item item = new qr_picture_data_args._format_item(); { item.sort_index = sort; item.col = col_name; item.name = show_name; };
 
                 args.items.Add(item);
             }

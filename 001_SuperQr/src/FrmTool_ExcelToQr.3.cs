@@ -47,17 +47,17 @@ namespace SuperQr
         {
             string c = "";
 
-            // Line numbers set the order of parts in the content; OrderBy is stable, so items
-            // sharing a line number keep their list order.
-            IOrderedEnumerable<qr_format_args._format_item> items = format.items.OrderBy((one) => one.line_no);
+            // sort_index sets the order of parts in the content; OrderBy is stable, so items
+            // sharing a sort_index keep their list order.
+            IOrderedEnumerable<qr_format_args._format_item> items = format.items.OrderBy((one) => one.sort_index);
 
-            if (args.BarcodeFormat == BarcodeFormat.QR_CODE)
+            if (GetQrArgsCodeType(args) == (int)BarcodeFormat.QR_CODE)
             {
-                if (format.format_title == "text")
+                if (format.mode == "text")
                 {
                     foreach (qr_format_args._format_item item in items)
                     {
-                        string line = string.Format("{0}{1}{2}", item.format_key_column, format.separator, dr[item.format_value_column]);
+                        string line = string.Format("{0}{1}{2}", item.name, format.mode_text_split, dr[item.col]);
 
                         c = c + "\r\n" + line;
                     }
@@ -67,7 +67,7 @@ namespace SuperQr
                     // the last cell value.
                     c = c.Trim('\r', '\n');
                 }
-                else if (format.format_title == "json")
+                else if (format.mode == "json")
                 {
                     Dictionary<string, string> values = new Dictionary<string, string>();
 
@@ -75,14 +75,14 @@ namespace SuperQr
                     {
                         // A repeated key column overwrites the earlier value, so the JSON holds
                         // one entry per distinct key, with the last item winning.
-                        values[one.format_key_column] = dr[one.format_value_column].ToString();
+                        values[one.name] = dr[one.col].ToString();
                     }
 
-                    string json = JsonConvert.SerializeObject(values, format.json_indent == "1" ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None);
+                    string json = JsonConvert.SerializeObject(values, format.mode_json_format == "1" ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None);
 
                     c = json;
                 }
-                else if (format.format_title == "url")
+                else if (format.mode == "url")
                 {
                     string query = "";
                     int count = 0;
@@ -91,19 +91,19 @@ namespace SuperQr
                     {
                         string value = "";
 
-                        value = dr[one.format_value_column].ToString();
+                        value = dr[one.col].ToString();
 
-                        bool encode = format.url_encode == "1";
+                        bool encode = format.mode_url_encode == "1";
 
                         if (encode)
                         {
-                            // Only values are encoded; keys and the base address in format_value
+                            // Only values are encoded; keys and the base address in mode_url_root
                             // are used as typed. With no items the result is the base address
                             // followed by a bare "?".
                             value = HttpUtility.UrlEncode(value, Encoding.UTF8);
                         }
 
-                        string pair = one.format_key_column + "=" + value;
+                        string pair = one.name + "=" + value;
 
                         bool first = count == 0;
 
@@ -119,7 +119,7 @@ namespace SuperQr
                         count++;
                     }
 
-                    string url = format.format_value + "?" + query;
+                    string url = format.mode_url_root + "?" + query;
 
                     c = url;
                 }
@@ -130,29 +130,29 @@ namespace SuperQr
                 // URL format are ignored.
                 foreach (qr_format_args._format_item one in items)
                 {
-                    c = string.Format("{0}", dr[one.format_value_column]);
+                    c = string.Format("{0}", dr[one.col]);
                     break;
                 }
             }
 
-            // This check reads format.barcode_format, while the branch above reads
-            // args.BarcodeFormat.
-            if (!IsRegistered() && format.barcode_format == BarcodeFormat.QR_CODE)
+            // This check reads format.code_type, while the branch above reads the code type on
+            // args.
+            if (!GetIsRegistered() && format.code_type == (int)BarcodeFormat.QR_CODE)
             {
                 // The notice goes in front, so for JSON and URL formats the content no longer
                 // parses as JSON or opens as a plain link.
                 c = "当前为未注册版本\r\n" + c;
             }
 
-            // CurrentImageSource is read after Content is set, so the image reflects the final
-            // content, notice included.
+            // CreateQr runs after Content is set, so the image reflects the final content, notice
+            // included.
             args.Content = c;
 
-            Bitmap x = (Bitmap)args.CurrentImageSource;
+            Bitmap x = (Bitmap)CreateQr(args);
 
             // The first four rows (idx 0 to 3) get no visible mark; from the fifth on a label is
             // painted at the top-left corner of the code image.
-            if (!IsRegistered() && idx > 3)
+            if (!GetIsRegistered() && idx > 3)
             {
                 using (Graphics graphics = Graphics.FromImage(x))
                 {
@@ -172,9 +172,9 @@ namespace SuperQr
             {
                 string text2 = "";
 
-                foreach (qr_picture_data_args._format_item item in args3.items.OrderBy((one) => one.line_no))
+                foreach (qr_picture_data_args._format_item item in args3.items.OrderBy((one) => one.sort_index))
                 {
-                    string line = string.Format("{0}{1}{2}", item.format_key_column, args3.separator, dr[item.format_value_column]);
+                    string line = string.Format("{0}{1}{2}", item.name, args3.split, dr[item.col]);
 
                     text2 = text2 + "\r\n" + line;
                 }
@@ -193,7 +193,7 @@ namespace SuperQr
 
                     string[] lines = text2.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
-                    int topPadding = args3.top_padding;
+                    int topPadding = args3.spacing_qr_2_text;
                     // Height of the whole caption block; it is sized once and reused for the
                     // canvas height.
                     int textHeight = (int)textSize.Height;
@@ -228,7 +228,7 @@ namespace SuperQr
 
                         graphics.DrawImage(x, imageLeft, 0, x.Width, x.Height);
 
-                        int top = x.Height + args3.top_padding;
+                        int top = x.Height + args3.spacing_qr_2_text;
 
                         // draw text line
                         string[] textLines = lines;
@@ -243,15 +243,15 @@ namespace SuperQr
 
                             int left = 0;
 
-                            bool alignLeft = args3.align == FrmTool_ExcelToQr_preview_header_pos.left;
+                            bool alignLeft = args3.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.left;
 
                             if (alignLeft)
                             {
-                                left = args3.margin;
+                                left = args3.margin_left;
                             }
                             else
                             {
-                                bool alignCenter = args3.align == FrmTool_ExcelToQr_preview_header_pos.center;
+                                bool alignCenter = args3.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.center;
 
                                 if (alignCenter)
                                 {
@@ -259,13 +259,13 @@ namespace SuperQr
                                 }
                                 else
                                 {
-                                    bool alignRight = args3.align == FrmTool_ExcelToQr_preview_header_pos.right;
+                                    bool alignRight = args3.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.right;
 
                                     if (alignRight)
                                     {
                                         // Any align value other than left, center or right leaves
                                         // the line at x = 0.
-                                        left = (int)(width - lineSize.Width) - args3.margin;
+                                        left = (int)(width - lineSize.Width) - args3.margin_left;
                                     }
                                 }
                             }
@@ -290,7 +290,7 @@ namespace SuperQr
             {
                 // The file name is the raw cell text. Rows sharing a value overwrite the same PNG,
                 // and an empty cell gives a file named just ".png".
-                string fileName = string.Format("{0}", dr[format.file_name_column]);
+                string fileName = string.Format("{0}", dr[format.filename_col]);
 
                 string filePath = Path.Combine(path, fileName + ".png");
 
@@ -306,7 +306,7 @@ namespace SuperQr
 
             if (chk_show_auto.Checked)
             {
-                imageWindowCtrl1.FitToWindow();
+                imageWindowCtrl1.AdaptWindow();
             }
         }
         #endregion

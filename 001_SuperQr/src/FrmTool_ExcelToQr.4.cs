@@ -6,9 +6,6 @@ namespace SuperQr
 {
     using SuperQr.Core;
     using SuperQr.Core.Impl;
-    using SuperQr.Core.Interfaces;
-    using SuperQr.Core.Model;
-    using SuperQr.Helper;
     using System.ComponentModel;
     using System.IO;
     using WeifenLuo.WinFormsUI.Docking;
@@ -90,7 +87,7 @@ namespace SuperQr
             // An empty or missing folder is ignored without any message.
             if (Directory.Exists(path))
             {
-                Opider.OpenDirectory(path);
+                StartProcess(path);
             }
         }
 
@@ -115,7 +112,23 @@ namespace SuperQr
 
         private void btn_show_ok_Click(object sender, EventArgs e)
         {
-            this.imageWindowCtrl1.ShowWindow();
+            this.imageWindowCtrl1.AdaptWindow();
+        }
+
+        private void llbl_reg_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            using (FrmReg frmReg = new FrmReg())
+            {
+                frmReg.ShowDialog();
+            }
+            // Runs after the modal dialog closes, so registration state is re-read whether or not
+            // the user registered.
+            AppData.CheckReg();
+        }
+
+        private void llbl_help_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process.Start("https://help.example/p/16949206.html");
         }
 
         protected override void Dispose(bool disposing)

@@ -49,11 +49,8 @@ namespace SuperQr
 
         public partial class qr_picture_data_args
         {
-            public List<_format_item> items { get; set; }
             public string filename_col { get; set; }
             public string text_col { get; set; }
-            public Font font { get; set; }
-            public Color color { get; set; }
             public int text_x { get; set; }
             public int text_y { get; set; }
             public int text_width { get; set; }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using SuperQr.Core.LOG_TOOL;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace SuperQr {
@@ -41,6 +40,17 @@ namespace SuperQr {
                 // caller only overrides what it changes.
                 items = _get_def_items();
             }
+
+            private static List<_format_item> _get_def_items() {
+                return new List<_format_item>();
+            }
+        }
+
+        /// <summary>文字对齐方式，与 cbo_alignment 的序号一致</summary>
+        public enum FrmTool_ExcelToQr_preview_header_pos {
+            left = 0,
+            center = 1,
+            right = 2
         }
 
         #endregion

@@ -19,6 +19,44 @@ namespace SuperQr
 {
     public partial class FrmTool_ExcelToQr : DockContent
     {
+        private DataTable _dt;
+        private DataTable _dtFormat;
+        private DataTable _dtPictureData;
+        private Image _imageLogo;
+
+        // 二维码下方文字的字体和颜色
+        private Font font;
+        private Color color;
+
+        public FrmTool_ExcelToQr()
+        {
+            InitializeComponent();
+
+            _regFont = new Font(Font.FontFamily, 20f, FontStyle.Bold);
+            _regBrush = new SolidBrush(GetRedColor());
+            _regBrushBG = new SolidBrush(GetWhiteColor());
+
+            font = new Font(Font.FontFamily, 12f);
+            color = GetBlackColor();
+            txt_qr_picture_data_font.Text = string.Format("{0}, {1}", font.Name, font.Size);
+
+            cbo_qr_set_error_correction_level.SelectedIndex = 1;
+            cbo_alignment.SelectedIndex = 0;
+
+            // 码制：SelectedValue 为 BarcodeFormat 的 int 值
+            cbo_code_type.DisplayMember = "Key";
+            cbo_code_type.ValueMember = "Value";
+            cbo_code_type.DataSource = Enum.GetValues(typeof(BarcodeFormat)).Cast<BarcodeFormat>().Select(f => new KeyValuePair<string, int>(f.ToString(), (int)f)).ToList();
+            cbo_code_type.SelectedValue = (int)BarcodeFormat.QR_CODE;
+
+            SetAutoGenerateColumns(dgv_format, false);
+            SetAutoGenerateColumns(dgv_picture_data, false);
+
+            SetRowHeaderNumbers(dgv_excel_data);
+            SetRowHeaderNumbers(dgv_format);
+            SetRowHeaderNumbers(dgv_picture_data);
+        }
+
         /// <summary>
         /// 读取Excel单元格
         /// </summary>
@@ -174,12 +212,12 @@ namespace SuperQr
 
                 if (_dt == null || _dt.Rows.Count == 0)
                 {
-                    Extension.Show("请先导入excel数据文件");
+                    ShowMessage("请先导入excel数据文件");
                     return;
                 }
 
                 string savePath = txt_path_desc.Text.Trim();
-                if (savePath.IsNullOrEmpty())
+                if (IsBlank(savePath))
                 {
                     // With no folder given, a new timestamped folder on the desktop is used, e.g.
                     // 导出ExcelQr_20240101_093000_123, with milliseconds keeping repeated runs
@@ -207,7 +245,7 @@ namespace SuperQr
                 savePath = txt_path_desc.Text.Trim();
                 if (!Directory.Exists(savePath))
                 {
-                    Extension.Show("请选择保存路径后再试！");
+                    ShowMessage("请选择保存路径后再试！");
                     tabControl1.SelectedTab = tabPage1;
                     return;
                 }
@@ -252,14 +290,14 @@ namespace SuperQr
                     lbl_progress.Text = string.Format("{0}/{1}", currCount, totalCount);
                 }
 
-                Extension.Show("执行完毕！");
+                ShowMessage("执行完毕！");
 
                 // Opens the output folder in the shell once all rows are written.
                 Process.Start(savePath);
             }
             catch (Exception ex)
             {
-                Extension.Hint(string.Format("{0}", ex), "error");
+                ShowMessage(string.Format("{0}", ex), "error");
             }
             finally
             {
@@ -280,7 +318,7 @@ namespace SuperQr
                 // Grid row 0 is the sheet's title row, so it has no code to preview.
                 if (e.RowIndex == 0)
                 {
-                    Extension.Hint("第一行为标题列，不支持预览！", "预览");
+                    ShowMessage("第一行为标题列，不支持预览！", "预览");
                     return;
                 }
 
@@ -334,38 +372,38 @@ namespace SuperQr
                 e = "H";
             }
 
-            qrArgs.SetWidth(w);
-            qrArgs.SetHeight(h);
-            qrArgs.SetMargin(m);
-            qrArgs.SetErrorCorrectionLevel(e);
+            SetQrWidth(qrArgs, w);
+            SetQrHeight(qrArgs, h);
+            SetQrMargin(qrArgs, m);
+            SetQrErrorCorrectionLevel(qrArgs, e);
 
             bool chk_logo_enabled = this.chk_logo_enabled.Checked;
 
-            qrArgs.SetLogoBackground(pnl_logo_bg_color.BackColor);
-            qrArgs.LogoBgTransparent = rbtn_set_logo_bg_transparent.Checked;
-            qrArgs.SetLogoEnabled(chk_logo_enabled);
+            SetQrLogoBackColor(qrArgs, pnl_logo_bg_color.BackColor);
+            SetQrLogoBackColorTransparent(qrArgs, rbtn_set_logo_bg_transparent.Checked);
+            SetQrLogoEnabled(qrArgs, chk_logo_enabled);
 
             var lbr = Convert.ToInt32(nud_logo_border_type2_corner_radius.Value);
-            qrArgs.SetLogoBorderCornerRadius(lbr);
+            SetQrLogoBorderCornerRadius(qrArgs, lbr);
 
-            qrArgs.SetLogo(_imageLogo);
+            SetQrLogo(qrArgs, _imageLogo);
 
             // If none of the three border buttons is checked, no border type is set here.
             if (rbtn_logo_border_type1.Checked)
             {
-                qrArgs.SetLogoBorderType(ObbeTroLogoBorderType.None);
+                SetQrLogoBorderType(qrArgs, ObbeTroLogoBorderType.None);
             }
             else if (rbtn_logo_border_type2.Checked)
             {
-                qrArgs.SetLogoBorderType(ObbeTroLogoBorderType.Round);
+                SetQrLogoBorderType(qrArgs, ObbeTroLogoBorderType.Rect);
             }
             else if (rbtn_logo_border_type3.Checked)
             {
-                qrArgs.SetLogoBorderType(ObbeTroLogoBorderType.Rectangle);
+                SetQrLogoBorderType(qrArgs, ObbeTroLogoBorderType.Circle);
             }
 
             // SelectedValue must be an int; the cast throws otherwise.
-            qrArgs.SetCodeType((int)cbo_code_type.SelectedValue);
+            SetQrCodeType(qrArgs, (int)cbo_code_type.SelectedValue);
 
             return qrArgs;
         }
