@@ -1,6 +1,7 @@
 // Stand-in for the user32/gdi32 P/Invoke NativeMethods of the screen capture (src/ScreenshotCtrl/NativeMethods.cs).
 // Mono has no user32.dll or gdi32.dll; SuperQrCore.csproj compiles this file instead when $(OS) is not Windows_NT.
-// BitBlt copies the screen into the destination device context; ClipCursor sets Cursor.Clip.
+// BitBlt copies the screen into the destination device context; ClipCursor sets Cursor.Clip, which Mono
+// accepts but does not enforce, so the pointer is not confined there.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

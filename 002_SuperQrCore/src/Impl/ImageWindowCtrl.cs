@@ -266,11 +266,12 @@ namespace SuperQr.Core.Impl
             m_Transform = new System.Drawing.PointF((-viewWidth + imageWidth) / 2f, (-viewHeight + imageHeight) / 2f);
 
             // Refresh must run on the UI thread, so calls from other threads are marshalled with
-            // Invoke.
+            // BeginInvoke, which does not wait for a UI thread that may itself be waiting for the
+            // calling thread (the camera's WaitForStop).
             bool isToTop = InvokeRequired;
             if (isToTop)
             {
-                Invoke(new Action(() => Refresh()));
+                BeginInvoke(new Action(() => Refresh()));
             }
             else
             {

@@ -68,7 +68,9 @@ namespace SuperQr.Core.ScreenshotCtrl
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.TopMost = true;
             this.ShowInTaskbar = false;
+            this.KeyPreview = true;
             this.FormBorderStyle = FormBorderStyle.None;
+            this.StartPosition = FormStartPosition.Manual;
             this.Bounds = Screen.GetBounds(this);
             this.BackgroundImage = GetScreenshot();
             this.Cursor = CursorSelect_Custom;
@@ -365,6 +367,7 @@ namespace SuperQr.Core.ScreenshotCtrl
                     Rectangle rectCircle = RectangleSelectImage;
                     if (!rectCircle.IsEmpty)
                     {
+                        _Rectangle_SelectImageBounds = rectCircle;
                         SelectedImage = true;
                         ShowDrawCtrl();
                     }
@@ -1370,7 +1373,6 @@ namespace SuperQr.Core.ScreenshotCtrl
             this.Name = "WagScreenshot";
             this.Text = "WagScreenshot";
             this.Load += new EventHandler(this._Load);
-            this.MouseDoubleClick += new MouseEventHandler(this.ImageCapturer_MouseDoubleClick);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1,0 +1,72 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SuperQr.Core;
+using SuperQr.Core.Impl;
+using Xunit;
+
+namespace SuperQr.Tests
+{
+    /// <summary>
+    /// 摄像头识别 through WagUcQrDecodeCamera hosted in a tab page, as the main window hosts it.
+    /// </summary>
+    public class CameraTests
+    {
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        // Frames and the frame rate come from other threads through Invoke, so the loop is pumped.
+        static bool PumpUntil(Func<bool> done, int milliseconds)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (sw.ElapsedMilliseconds > milliseconds)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        [Fact]
+        public void OpenShowsFramesAndTheFrameRateAndCloseStopsThem()
+        {
+            WagUcQrDecodeCamera camera = new WagUcQrDecodeCamera { Dock = DockStyle.Fill };
+            TabPage page = new TabPage("摄像头识别");
+            page.Controls.Add(camera);
+            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+            tabs.TabPages.Add(page);
+            using (Form form = new Form { Size = new Size(800, 560) })
+            {
+                form.Controls.Add(tabs);
+                form.Show();
+                Application.DoEvents();
+                Button open = Get<Button>(camera, "btn_camera_open");
+                Button close = Get<Button>(camera, "btn_camera_close");
+                ImageWindowCtrl window = Get<ImageWindowCtrl>(camera, "imageWindowCtrl1");
+                Label frameRate = Get<Label>(camera, "lbl_frame_rate");
+
+                open.PerformClick();
+                try
+                {
+                    Assert.True(PumpUntil(() => window.Image != null && frameRate.Text != "/", 5000));
+                    Assert.False(open.Enabled);
+                }
+                finally
+                {
+                    close.PerformClick();
+                }
+
+                Assert.True(open.Enabled);
+                Image last = window.Image;
+                PumpUntil(() => false, 300);
+                Assert.Same(last, window.Image);
+            }
+        }
+    }
+}
