@@ -1243,17 +1243,6 @@ namespace SuperQr.Core.ScreenshotCtrl
             rectClip = new NativeMethods.RECT(rect);
             NativeMethods.ClipCursor(ref rectClip);
         }
-
-        private void ImageCapturer_MouseDoubleClick(object sender, MouseEventArgs e)
-        {
-            //双击时保存选中区域图片并退出
-            bool selectImage = SelectedImage;
-            if (selectImage)
-            {
-                DrawLastImage();
-                this.DialogResult = DialogResult.OK;
-            }
-        }
         #endregion
 
         private static readonly Font TextFont = new Font("Arial", 12, FontStyle.Regular, GraphicsUnit.Point, 0);
