@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZXing;
-using ZXing.Common;
+using ZXing.QrCode;
 
 namespace SuperQr.Tests
 {
@@ -42,11 +42,11 @@ namespace SuperQr.Tests
         }
 
         /// <summary>
-        /// Writes a white PNG holding one QR code per text, side by side.
+        /// Writes a white PNG holding one QR code per text (GBK, as the decoder reads), side by side.
         /// </summary>
         private string MakeImage(params string[] texts)
         {
-            var writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new EncodingOptions { Width = 200, Height = 200, Margin = 2 } };
+            var writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new QrCodeEncodingOptions { Width = 200, Height = 200, Margin = 2, CharacterSet = "GBK" } };
             string file = Path.Combine(_dir, Guid.NewGuid().ToString("N") + ".png");
             using (var image = new Bitmap(Math.Max(1, texts.Length) * 260 + 40, 280))
             using (var g = Graphics.FromImage(image))
@@ -87,12 +87,22 @@ namespace SuperQr.Tests
         {
             var test = (FrmTest)Field<TabPage>(_main, "tabPage_test").Controls[0];
             var text = Field<TextBox>(test, "txt_qr_decode");
+            var picture = Field<PictureBox>(test, "pb_qr_decode");
+            int loaded = 0;
+            picture.LoadCompleted += (s, e) => loaded++;
 
             Call(test, "FileDecode", MakeImage("hello test"));
             Assert.Contains("\"Text\": \"hello test\"", text.Text);
 
             Call(test, "FileDecode", MakeImage());
             Assert.Equal("null", text.Text);
+
+            // The picture box loads each file asynchronously; its completion needs the message loop.
+            for (int i = 0; i < 500 && loaded < 2; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
     }
 }
