@@ -50,14 +50,14 @@ namespace SuperQr
             this.tabControl1.Location = new System.Drawing.Point(0, 0);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(1184, 761);
+            this.tabControl1.Size = new System.Drawing.Size(1080, 740);
             this.tabControl1.TabIndex = 0;
             // 
             // tabPage_excel
             // 
             this.tabPage_excel.Location = new System.Drawing.Point(4, 22);
             this.tabPage_excel.Name = "tabPage_excel";
-            this.tabPage_excel.Size = new System.Drawing.Size(1176, 735);
+            this.tabPage_excel.Size = new System.Drawing.Size(1072, 714);
             this.tabPage_excel.TabIndex = 0;
             this.tabPage_excel.Text = "Excel 转二维码";
             this.tabPage_excel.UseVisualStyleBackColor = true;
@@ -67,7 +67,7 @@ namespace SuperQr
             this.tabPage_decode_file.Controls.Add(this.wagUcQrDecodeFile1);
             this.tabPage_decode_file.Location = new System.Drawing.Point(4, 22);
             this.tabPage_decode_file.Name = "tabPage_decode_file";
-            this.tabPage_decode_file.Size = new System.Drawing.Size(1176, 735);
+            this.tabPage_decode_file.Size = new System.Drawing.Size(1072, 714);
             this.tabPage_decode_file.TabIndex = 1;
             this.tabPage_decode_file.Text = "二维码识别";
             this.tabPage_decode_file.UseVisualStyleBackColor = true;
@@ -77,7 +77,7 @@ namespace SuperQr
             this.wagUcQrDecodeFile1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.wagUcQrDecodeFile1.Location = new System.Drawing.Point(0, 0);
             this.wagUcQrDecodeFile1.Name = "wagUcQrDecodeFile1";
-            this.wagUcQrDecodeFile1.Size = new System.Drawing.Size(1176, 735);
+            this.wagUcQrDecodeFile1.Size = new System.Drawing.Size(1072, 714);
             this.wagUcQrDecodeFile1.TabIndex = 0;
             // 
             // tabPage_decode_camera
@@ -85,7 +85,7 @@ namespace SuperQr
             this.tabPage_decode_camera.Controls.Add(this.wagUcQrDecodeCamera1);
             this.tabPage_decode_camera.Location = new System.Drawing.Point(4, 22);
             this.tabPage_decode_camera.Name = "tabPage_decode_camera";
-            this.tabPage_decode_camera.Size = new System.Drawing.Size(1176, 735);
+            this.tabPage_decode_camera.Size = new System.Drawing.Size(1072, 714);
             this.tabPage_decode_camera.TabIndex = 2;
             this.tabPage_decode_camera.Text = "摄像头识别";
             this.tabPage_decode_camera.UseVisualStyleBackColor = true;
@@ -95,14 +95,14 @@ namespace SuperQr
             this.wagUcQrDecodeCamera1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.wagUcQrDecodeCamera1.Location = new System.Drawing.Point(0, 0);
             this.wagUcQrDecodeCamera1.Name = "wagUcQrDecodeCamera1";
-            this.wagUcQrDecodeCamera1.Size = new System.Drawing.Size(1176, 735);
+            this.wagUcQrDecodeCamera1.Size = new System.Drawing.Size(1072, 714);
             this.wagUcQrDecodeCamera1.TabIndex = 0;
             // 
             // tabPage_test
             // 
             this.tabPage_test.Location = new System.Drawing.Point(4, 22);
             this.tabPage_test.Name = "tabPage_test";
-            this.tabPage_test.Size = new System.Drawing.Size(1176, 735);
+            this.tabPage_test.Size = new System.Drawing.Size(1072, 714);
             this.tabPage_test.TabIndex = 3;
             this.tabPage_test.Text = "测试";
             this.tabPage_test.UseVisualStyleBackColor = true;
@@ -111,7 +111,7 @@ namespace SuperQr
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1184, 761);
+            this.ClientSize = new System.Drawing.Size(1080, 740);
             this.Controls.Add(this.tabControl1);
             this.Name = "FrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -13,6 +13,8 @@ namespace SuperQr
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception a handler leaves is shown, and the program goes on, as on Windows (Mono would quit).
+            Application.ThreadException += (sender, e) => MessageBox.Show($"{e.Exception}", "error");
             AppData.CheckReg();
             Application.Run(new FrmMain());
         }
