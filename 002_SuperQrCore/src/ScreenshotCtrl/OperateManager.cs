@@ -27,14 +27,12 @@ namespace SuperQr.Core.ScreenshotCtrl
         /// <summary>
         /// 撤销最后一次操作
         /// </summary>
-        public bool Undo()
+        public void Undo()
         {
-            if (_listOperate.Count == 0)
+            if (_listOperate.Count > 0)
             {
-                return false;
+                _listOperate.RemoveAt(_listOperate.Count - 1);
             }
-            _listOperate.RemoveAt(_listOperate.Count - 1);
-            return true;
         }
 
         public void Clear()
