@@ -58,6 +58,7 @@ namespace SuperQr.Core
             };
 
             frameRateHelper.Init();
+            ParentForm.FormClosing += Form1_FormClosing;
         }
 
         private void cbo_camera_SelectedIndexChanged(object sender, EventArgs e)
@@ -149,6 +150,7 @@ namespace SuperQr.Core
             Bitmap bitmap = (Bitmap)eventArgs.Frame.Clone();
             // The frame is cloned above because AForge reuses its frame buffer after this handler
             // returns. Drawing and display therefore work on a private copy.
+            Decode(bitmap);
             var width = bitmap.Width;
             var height = bitmap.Height;
 

@@ -1,10 +1,13 @@
 // Stand-in for AForge.Video.DirectShow: a camera is a device, so this offers one stand-in camera
-// whose frames are drawn on a background thread (a moving bar and a frame counter), with only the
-// members WagUcQrDecodeCamera uses.
+// whose frames are drawn on a background thread (a moving bar, a frame counter and, as if held up to
+// the camera, a QR code of the frame counter's text inside the centre area WagUcQrDecodeCamera's
+// guide box marks), with only the members WagUcQrDecodeCamera uses. No pure red is drawn.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
+using ZXing;
+using ZXing.Common;
 
 namespace AForge.Video.DirectShow
 {
@@ -99,6 +102,9 @@ namespace AForge.Video.DirectShow
         private void Run()
         {
             Size size = (VideoResolution ?? VideoCapabilities[0]).FrameSize;
+            // The code takes 80% of the shorter side of the centre area (40% of each side).
+            int side = (int)(Math.Min(size.Width, size.Height) * 0.4 * 0.8);
+            BarcodeWriter writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new EncodingOptions { Width = side, Height = side } };
             using (Font font = new Font(FontFamily.GenericSansSerif, 24))
             {
                 for (int frameNo = 0; !_stopEvent.WaitOne(FrameInterval); frameNo++)
@@ -111,6 +117,10 @@ namespace AForge.Video.DirectShow
                             int x = frameNo * 8 % size.Width;
                             g.FillRectangle(Brushes.Orange, x, 0, 24, size.Height);
                             g.DrawString("Frame " + frameNo, font, Brushes.White, 10, 10);
+                            using (Bitmap code = writer.Write("Frame " + frameNo))
+                            {
+                                g.DrawImage(code, (size.Width - side) / 2, (size.Height - side) / 2, side, side);
+                            }
                         }
                         NewFrame?.Invoke(this, new NewFrameEventArgs(frame));
                     }

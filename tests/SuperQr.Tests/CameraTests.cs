@@ -33,8 +33,26 @@ namespace SuperQr.Tests
             return true;
         }
 
+        // Decode marks each code it finds with pure red boxes; the stand-in camera draws its code
+        // inside the guide box, which spans 30% to 70% of each side.
+        static bool HasRedInGuideBox(Image image)
+        {
+            Bitmap frame = (Bitmap)image;
+            for (int y = frame.Height * 3 / 10; y < frame.Height * 7 / 10; y++)
+            {
+                for (int x = frame.Width * 3 / 10; x < frame.Width * 7 / 10; x++)
+                {
+                    if (frame.GetPixel(x, y).ToArgb() == Color.Red.ToArgb())
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
         [Fact]
-        public void OpenShowsFramesAndTheFrameRateAndCloseStopsThem()
+        public void OpenShowsDecodedFramesAndTheFrameRateAndCloseOrClosingTheWindowStopsThem()
         {
             WagUcQrDecodeCamera camera = new WagUcQrDecodeCamera { Dock = DockStyle.Fill };
             TabPage page = new TabPage("摄像头识别");
@@ -55,6 +73,7 @@ namespace SuperQr.Tests
                 try
                 {
                     Assert.True(PumpUntil(() => window.Image != null && frameRate.Text != "/", 5000));
+                    Assert.True(PumpUntil(() => HasRedInGuideBox(window.Image), 5000));
                     Assert.False(open.Enabled);
                 }
                 finally
@@ -66,6 +85,14 @@ namespace SuperQr.Tests
                 Image last = window.Image;
                 PumpUntil(() => false, 300);
                 Assert.Same(last, window.Image);
+
+                // Closing the hosting window disconnects the camera; the close is cancelled here
+                // so that the close button can still stop the frame-rate counter.
+                open.PerformClick();
+                form.FormClosing += (sender, e) => e.Cancel = true;
+                form.Close();
+                Assert.Null(Get<object>(camera, "videoDevice"));
+                close.PerformClick();
             }
         }
     }
