@@ -93,8 +93,10 @@ namespace SuperQr
         {
             try
             {
-                // Image.FromFile keeps the file open for the life of _imageLogo. A file that fails
-                // to load clears both the field and the preview, so no stale logo is left behind.
+                // Image.FromFile keeps the file open for the life of _imageLogo, so the logo it
+                // replaces is released first. A file that fails to load clears both the field and
+                // the preview, so no stale logo is left behind.
+                _imageLogo?.Dispose();
                 _imageLogo = Image.FromFile(file);
                 pb_logo.ImageLocation = file;
             }
@@ -203,6 +205,7 @@ namespace SuperQr
         {
             UpdateArgs();
             Bitmap bmp = ObbeTroHelper.CreateQR(args);
+            pb_qr.Image?.Dispose();
             pb_qr.Image = bmp;
         }
 
@@ -221,6 +224,7 @@ namespace SuperQr
                 // GUID-suffixed text. The next UpdateArgs call rebuilds it from the text box.
                 args.Content = content + guid.ToString();
                 Bitmap bmp = ObbeTroHelper.CreateQR(args);
+                pb_qr.Image?.Dispose();
                 pb_qr.Image = bmp;
                 // DoEvents lets pb_qr repaint between codes, and it also lets other UI events run
                 // in the middle of this loop.
@@ -254,16 +258,17 @@ namespace SuperQr
             try
             {
                 pb_qr_decode.ImageLocation = file;
-                // The image read here is never disposed, so the file stays open until it is
-                // collected; pb_qr_decode shows the same file through ImageLocation and loads it
-                // separately.
-                var bitmap = Image.FromFile(file);//从要解码的二维码图片创建一个Image对象
-                var reader = new BarcodeReader();//内置了多种解码方式
-                reader.AutoRotate = true;//自动旋转
-                // Decode returns null when no code is found; the null is serialized too, so the
-                // box then shows "null" rather than an error.
-                var result = reader.Decode((Bitmap)bitmap);
-                this.txt_qr_decode.Text = JsonConvert.SerializeObject(result, Formatting.Indented);
+                // The image read here is disposed once decoded, which closes the file;
+                // pb_qr_decode shows the same file through ImageLocation and loads it separately.
+                using (var bitmap = Image.FromFile(file))//从要解码的二维码图片创建一个Image对象
+                {
+                    var reader = new BarcodeReader();//内置了多种解码方式
+                    reader.AutoRotate = true;//自动旋转
+                    // Decode returns null when no code is found; the null is serialized too, so the
+                    // box then shows "null" rather than an error.
+                    var result = reader.Decode((Bitmap)bitmap);
+                    this.txt_qr_decode.Text = JsonConvert.SerializeObject(result, Formatting.Indented);
+                }
             }
             catch (Exception ex)
             {

@@ -281,6 +281,7 @@ namespace SuperQr
 
                         graphics.Dispose();
                     }
+                    brush.Dispose();
 
                     result = py;
                 }
@@ -288,9 +289,11 @@ namespace SuperQr
 
             if (!preview)
             {
-                // The file name is the raw cell text. Rows sharing a value overwrite the same PNG,
-                // and an empty cell gives a file named just ".png".
-                string fileName = string.Format("{0}", dr[format.filename_col]);
+                // The file name is the cell text, with each character that a file name can't hold
+                // (a path separator, say) replaced by "_", so every file stays in the chosen folder.
+                // Rows sharing a value overwrite the same PNG, and an empty cell gives a file named
+                // just ".png".
+                string fileName = string.Join("_", string.Format("{0}", dr[format.filename_col]).Split(Path.GetInvalidFileNameChars()));
 
                 string filePath = Path.Combine(path, fileName + ".png");
 

@@ -46,7 +46,8 @@ namespace SuperQr
                 txt_qr_logo.Text = file;
 
                 // _imageLogo holds the logo for later use. The preview box loads the same file on
-                // its own.
+                // its own. The logo it replaces is released first.
+                _imageLogo?.Dispose();
                 _imageLogo = Image.FromFile(file);
                 pb_logo.ImageLocation = file;
             }
@@ -137,6 +138,10 @@ namespace SuperQr
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _imageLogo?.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -88,7 +88,8 @@ namespace SuperQr
                 #region 格式设置
 
                 // Row 0 is treated as the title row: its cell text becomes the display name of
-                // each column in the format and picture-data tables. An empty sheet throws here.
+                // each column in the format and picture-data tables. An empty sheet never gets
+                // here: ReadExcel2Dataset refuses it with a message.
                 var dr = dtExcelData.Rows[0];
 
                 _dtFormat = new DataTable();

@@ -48,8 +48,9 @@ namespace SuperQr
             {
                 System.Drawing.Image img = System.Drawing.Image.FromFile(file);
                 // GDI+ cannot create a Graphics on an indexed-pixel image, so such images are
-                // copied into a new Bitmap before the labels are drawn on them.
-                if ((img.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0) { img = new System.Drawing.Bitmap(img); }
+                // copied into a new Bitmap before the labels are drawn on them, and the original is
+                // released.
+                if ((img.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0) { System.Drawing.Image indexed = img; img = new System.Drawing.Bitmap(indexed); indexed.Dispose(); }
                 var barcodeReader = new ZXing.BarcodeReader(); barcodeReader.AutoRotate = true; barcodeReader.Options.CharacterSet = "GBK";
                 ZXing.Result[] resArr = barcodeReader.DecodeMultiple((System.Drawing.Bitmap)img);
 
@@ -69,7 +70,7 @@ namespace SuperQr
                             var cen = GetCenter(resultPoints);
                             string strIndex = $"【{index}】";
                             // Font and brushes are created once on first use and shared by every
-                            // label in this image.
+                            // label in this image; they are released once the decode ends.
                             if (fontText == null) { fontText = new System.Drawing.Font("Arial", 36); }
                             if (brushFont == null) { brushFont = new System.Drawing.SolidBrush(System.Drawing.Color.White); }
                             if (brushRect == null) { brushRect = new System.Drawing.SolidBrush(System.Drawing.Color.Red); }
@@ -94,8 +95,10 @@ namespace SuperQr
             catch (Exception ex)
             {
                 text = $"错误，请重试！{System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}";
+                txt_qr_decode.Text = text;
                 MessageBox.Show($"{ex}", "error");
             }
+            finally { fontText?.Dispose(); brushFont?.Dispose(); brushRect?.Dispose(); }
         }
 
         private void btn_copy_Click(object sender, EventArgs e)
@@ -146,9 +149,11 @@ namespace SuperQr
             try
             {
                 System.Drawing.Image img = null;
-                SuperQr.Core.ScreenshotCtrl.WagScreenshot frm = new SuperQr.Core.ScreenshotCtrl.WagScreenshot();
-                bool isOk = frm.ShowDialog() == DialogResult.OK;
-                if (!isOk) { return; } img = frm.Image;
+                using (SuperQr.Core.ScreenshotCtrl.WagScreenshot frm = new SuperQr.Core.ScreenshotCtrl.WagScreenshot())
+                {
+                    bool isOk = frm.ShowDialog() == DialogResult.OK;
+                    if (!isOk) { return; } img = frm.Image;
+                }
                 // The capture goes to the clipboard before decoding, so it is kept even if no code
                 // is found.
                 System.Windows.Forms.Clipboard.SetImage(img);

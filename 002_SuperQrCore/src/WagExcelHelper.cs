@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 
@@ -49,16 +51,23 @@ namespace SuperQr.Core
                     var sheet = worksheetPart.Worksheet;
 
                     var rows = sheet.Descendants<Row>().ToArray();
+                    if (rows.Length == 0)
+                    {
+                        message = "Sheet无数据";
+                        return false;
+                    }
                     var resultTable = new DataTable();
                     resultTable.TableName = sheetName;
-                    // The first row's cell count fixes the width of every table row.
-                    int maxcount = rows.First().Descendants<Cell>().Count();
+                    // The widest row, by the column of its last cell, fixes the width of every
+                    // table row.
+                    int maxcount = rows.Max(row => row.Descendants<Cell>().Select(cell => GetColumnIndex(cell) + 1).DefaultIfEmpty(0).Max());
 
                     if (useName)
                     {
                         for (int i = 0; i < maxcount; i++)
                         {
-                            var name = Letters[i].ToString();
+                            // After Z come two-letter names, as in the sheet: AA, AB and so on.
+                            var name = (i < Letters.Count ? "" : Letters[i / Letters.Count - 1].ToString()) + Letters[i % Letters.Count];
                             resultTable.Columns.Add(name, typeof(string));
                         }
                     }
@@ -66,7 +75,7 @@ namespace SuperQr.Core
                     {
                         var row = rows[i];
                         var cells = row.Descendants<Cell>();
-                        var objArr = GetCellValue(cells, sstPart, maxcount);
+                        var objArr = GetCellValue(cells, sstPart, maxcount, wbPart.WorkbookStylesPart);
                         // With letter names the first row is kept as data. Otherwise it only
                         // supplies the column names and is skipped.
                         if (i == 0)
@@ -75,9 +84,9 @@ namespace SuperQr.Core
                             {
                                 foreach (var arr in objArr)
                                 {
-                                    // DataTable rejects a repeated header text with
-                                    // DuplicateNameException.
-                                    resultTable.Columns.Add(arr, typeof(string));
+                                    // A repeated header text, like a blank one, gets DataTable's
+                                    // default name (Column1, Column2 and so on).
+                                    resultTable.Columns.Add(resultTable.Columns.Contains(arr) ? null : arr, typeof(string));
                                 }
                                 continue;
                             }
@@ -99,19 +108,18 @@ namespace SuperQr.Core
         /// <param name="cells">行单元格序列列表Cell</param>
         /// <param name="sharedStringTablePart">共享字符串表部件</param>
         /// <param name="maxcount">单行最大列数</param>
+        /// <param name="stylesPart">样式部件，日期格式由单元格样式的数字格式决定</param>
         /// <returns>DataRow的ItemArray</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string[] GetCellValue(IEnumerable<Cell> cells, SharedStringTablePart sharedStringTablePart, int maxcount)
+        public static string[] GetCellValue(IEnumerable<Cell> cells, SharedStringTablePart sharedStringTablePart, int maxcount, WorkbookStylesPart stylesPart)
         {
             List<Cell> listcell = new List<Cell>();
             int pos = 0;
             for (int i = 0; i < cells.Count(); i++)
             {
                 var cell = cells.ElementAt(i);
-                // Only the first character of the cell reference sets the column, e.g. "C5" gives
-                // 'C' - 'A' = 2.
-                var myChar = cell.CellReference.ToString().ToCharArray().First();
-                pos = myChar - 'A';
+                // The letters of the cell reference set the column, e.g. "C5" gives 2 and "AA5" 26.
+                pos = GetColumnIndex(cell);
                 // The file leaves out empty cells, so blank cells fill the gap and each value
                 // lands at its letter's index. For "C5" as the first cell, two blanks go in first.
                 while (listcell.Count < pos)
@@ -136,9 +144,12 @@ namespace SuperQr.Core
                 // value. Padding cells have no CellValue, so they give null.
                 if (cell.DataType != null)
                 {
-                    var val = cell.CellValue.InnerText;
+                    var val = cell.CellValue?.InnerText;
                     switch (cell.DataType.Value)
                     {
+                        case CellValues.InlineString:
+                            val = cell.InlineString?.InnerText;
+                            break;
                         case CellValues.SharedString:
                             //需要通过索引去查询取得值
                             val = sharedStringTablePart.SharedStringTable.ChildElements[Convert.ToInt32(val)].InnerText;
@@ -166,30 +177,30 @@ namespace SuperQr.Core
                 }
 
                 System.Diagnostics.Debug.WriteLine(String.Format("DataType={0}, StyleIndex={1}-> {2}", cell.DataType, cell.StyleIndex, value));
-                var styleindex = cell.StyleIndex?.Value;
+                var datekind = GetDateKind(stylesPart, cell.StyleIndex?.Value);
                 // A value that is not a number, or is null, makes double.Parse throw. The catch
                 // then leaves the unconverted text in place.
                 try
                 {
-                    // The style index alone picks the date format. Cells with any other index keep
-                    // their raw text.
-                    if (styleindex == 1)
+                    // The number format of the cell's style picks the date format. Cells that are
+                    // not dates keep their raw text.
+                    if (datekind == 1)
                     {
                         // FromOADate counts days from 1899-12-30, with the fraction as time of
                         // day, e.g. 1.5 gives "1899-12-31 12:00".
-                        var vdate = DateTime.FromOADate(double.Parse(value));
+                        var vdate = DateTime.FromOADate(double.Parse(value, CultureInfo.InvariantCulture));
                         var svalue = vdate.ToString("yyyy-MM-dd HH:mm");
                         value = svalue;
                     }
-                    else if (styleindex == 2)
+                    else if (datekind == 2)
                     {
-                        var vdate = DateTime.FromOADate(double.Parse(value));
+                        var vdate = DateTime.FromOADate(double.Parse(value, CultureInfo.InvariantCulture));
                         var svalue = vdate.ToString("yyyy-MM-dd");
                         value = svalue;
                     }
-                    else if (styleindex == 3)
+                    else if (datekind == 3)
                     {
-                        var vdate = DateTime.FromOADate(double.Parse(value));
+                        var vdate = DateTime.FromOADate(double.Parse(value, CultureInfo.InvariantCulture));
                         var svalue = vdate.ToString("yyyy-MM");
                         value = svalue;
                     }
@@ -203,5 +214,43 @@ namespace SuperQr.Core
             return arr;
         }
 
+        /// <summary>
+        /// 列序号：引用中的字母，"C5" 为 2，"AA5" 为 26
+        /// </summary>
+        private static int GetColumnIndex(Cell cell)
+        {
+            return cell.CellReference.Value.TakeWhile(char.IsLetter).Aggregate(0, (n, c) => n * 26 + char.ToUpper(c) - 'A' + 1) - 1;
+        }
+
+        /// <summary>
+        /// The date text that a style's number format asks for: 1 date and time, 2 date, 3 year and
+        /// month, 0 no date. Built-in formats 22, 14 to 16 and 17 are those; a custom format is read
+        /// by its letters outside quotes and brackets, so "yyyy/m/d h:mm" gives 1, "yyyy-mm-dd" 2,
+        /// "yyyy年m月" 3 and "¥#,##0.00" 0.
+        /// </summary>
+        private static int GetDateKind(WorkbookStylesPart stylesPart, uint? styleIndex)
+        {
+            var cellFormats = stylesPart?.Stylesheet?.CellFormats;
+            if (styleIndex == null || cellFormats == null)
+            {
+                return 0;
+            }
+            uint id = cellFormats.Elements<CellFormat>().ElementAtOrDefault((int)styleIndex.Value)?.NumberFormatId?.Value ?? 0;
+            string code = stylesPart.Stylesheet.NumberingFormats?.Elements<NumberingFormat>().FirstOrDefault(f => f.NumberFormatId?.Value == id)?.FormatCode?.Value ?? "";
+            code = Regex.Replace(code.ToLower(), "\"[^\"]*\"|\\[[^\\]]*\\]|\\\\.", "");
+            if (id == 22 || (code.Contains("h") && code.Contains("d")))
+            {
+                return 1;
+            }
+            if ((id >= 14 && id <= 16) || code.Contains("d"))
+            {
+                return 2;
+            }
+            if (id == 17 || code.Contains("y"))
+            {
+                return 3;
+            }
+            return 0;
+        }
     }
 }

@@ -114,6 +114,41 @@ namespace SuperQr.Tests
             Assert.Equal("A", Field<ComboBox>("cbo_file_name_col").Text);
         }
 
+        // As Excel writes a sheet past column Z: 28 inline-string titles (A to AB), a currency and
+        // a date cell told apart by their styles' number formats, and a value in AC, right of the
+        // last title.
+        [Fact]
+        public void Import_ReadsColumnsPastZInlineStringsAndDateFormats()
+        {
+            string file = Path.Combine(_dir, "wide.xlsx");
+            using (var doc = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var wb = doc.AddWorkbookPart();
+                wb.Workbook = new Workbook();
+                wb.AddNewPart<WorkbookStylesPart>().Stylesheet = new Stylesheet(
+                    new NumberingFormats(new NumberingFormat { NumberFormatId = 164, FormatCode = "\"¥\"#,##0.00" }),
+                    new CellFormats(new CellFormat { NumberFormatId = 0 }, new CellFormat { NumberFormatId = 164 }, new CellFormat { NumberFormatId = 14 }));
+                var ws = wb.AddNewPart<WorksheetPart>();
+                Func<string, string, Cell> t = (r, v) => new Cell { CellReference = r, DataType = CellValues.InlineString, InlineString = new InlineString(new Text(v)) };
+                var titles = new Row { RowIndex = 1 };
+                for (int i = 0; i < 28; i++)
+                {
+                    titles.Append(t((i < 26 ? "" : "A") + (char)('A' + i % 26) + "1", "标题" + i));
+                }
+                var data = new Row(t("A2", "行内"), new Cell { CellReference = "B2", StyleIndex = 1, CellValue = new CellValue("1234.5") },
+                    new Cell { CellReference = "C2", StyleIndex = 2, CellValue = new CellValue("45292") }, t("AB2", "ab"), t("AC2", "ac")) { RowIndex = 2 };
+                ws.Worksheet = new Worksheet(new SheetData(titles, data));
+                wb.Workbook.AppendChild(new Sheets(new Sheet { Id = wb.GetIdOfPart(ws), SheetId = 1, Name = "Sheet1" }));
+            }
+
+            Call("LoadExcel", file);
+
+            DataTable dt = Field<DataTable>("_dt");
+            Assert.Equal(new[] { "Z", "AA", "AB", "AC" }, dt.Columns.Cast<DataColumn>().Skip(25).Select(c => c.ColumnName));
+            Assert.Equal("标题27", dt.Rows[0]["AB"]);
+            Assert.Equal(new[] { "行内", "1234.5", "2024-01-01", "ab", "ac" }, new[] { "A", "B", "C", "AB", "AC" }.Select(c => (string)dt.Rows[1][c]));
+        }
+
         public static IEnumerable<object[]> ContentCases()
         {
             string nl = Environment.NewLine;
