@@ -176,6 +176,16 @@ namespace SuperQr.Core.Impl
                 args.Graphics.Transform = transform;
                 var graphics = args.Graphics;
                 graphics.DrawImage(this.Image, 0, 0);
+                // Paint handlers and the registered paint actions draw in image coordinates, over
+                // the image.
+                base.OnPaint(args);
+                lock (_objLock)
+                {
+                    foreach (var paint in DicPaint.Values)
+                    {
+                        paint(graphics);
+                    }
+                }
             }
         }
         private readonly object _lockImg;
@@ -203,7 +213,7 @@ namespace SuperQr.Core.Impl
                     {
                         try
                         {
-                            if (x > 0 && y > 0 && x <= this.Image.Width - 1 & y <= this.Image.Height - 1)
+                            if (x >= 0 && y >= 0 && x <= this.Image.Width - 1 & y <= this.Image.Height - 1)
                             {
                                 if (this.Image is System.Drawing.Bitmap)
                                 {
@@ -238,8 +248,9 @@ namespace SuperQr.Core.Impl
             int imageHeight = this.Image.Height;
 
             // The fit uses the smaller of the width and height ratios so the whole image is
-            // visible, clamps it to [0.01, 100] and then subtracts 0.02 as a margin. Example: an
-            // 800×600 control with a 1600×1200 image gives 0.5 − 0.02 = 0.48.
+            // visible, clamps it to [0.03, 100] and then subtracts 0.02 as a margin, so the zoom
+            // stays at or above the wheel's floor of 0.01. Example: an 800×600 control with a
+            // 1600×1200 image gives 0.5 − 0.02 = 0.48.
             double ratio = 1.0 * width / imageWidth;
             double ratioH = 1.0 * height / imageHeight;
 
@@ -248,9 +259,9 @@ namespace SuperQr.Core.Impl
             {
                 fitRatio = 100;
             }
-            if (fitRatio < 0.01)
+            if (fitRatio < 0.03)
             {
-                fitRatio = 0.01;
+                fitRatio = 0.03;
             }
             fitRatio -= 0.02;
 
