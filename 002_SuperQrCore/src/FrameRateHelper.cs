@@ -38,7 +38,7 @@ namespace SuperQr.Core
         }
 
         public void Plus(){
-            _frame_rate_frame_count++;
+            Interlocked.Increment(ref _frame_rate_frame_count);
         }
 
         // 更新帧率
@@ -47,8 +47,7 @@ namespace SuperQr.Core
             if (elapsedMilliseconds >= _frame_rate_sample_time)
             {
                 // Integer long division truncates, so 29 frames in 510 ms gives 56, not 56.86.
-                float frameRate = (_frame_rate_frame_count * 1000) / elapsedMilliseconds;
-                _frame_rate_frame_count = 0;
+                float frameRate = (Interlocked.Exchange(ref _frame_rate_frame_count, 0) * 1000) / elapsedMilliseconds;
                 _frame_rate_sw.Reset();
                 _frame_rate_sw.Start();
 

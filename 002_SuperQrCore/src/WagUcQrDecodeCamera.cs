@@ -119,7 +119,8 @@ namespace SuperQr.Core
             videoDevice.NewFrame += new NewFrameEventHandler(VideoDevice_NewFrame);
             videoDevice.Start();
 
-            // While capturing, only Close is enabled, and the resolution cannot be changed.
+            // While capturing, only Close is enabled, and neither the camera nor the resolution can
+            // be changed.
             EnableControlStatus(false);
         }
 
@@ -202,13 +203,14 @@ namespace SuperQr.Core
                 cbo_camera_capability.Items.Add(string.Format("{0} * {1}", item.FrameSize.Width, item.FrameSize.Height));
             }
 
-            cbo_camera_capability.SelectedIndex = 0;
+            cbo_camera_capability.SelectedIndex = rectangles.Length > 0 ? 0 : -1;
 
         }
 
         private void EnableControlStatus(bool status)
         {
             btn_camera_open.Enabled = status;
+            cbo_camera.Enabled = status;
             cbo_camera_capability.Enabled = status;
 
             btn_camera_close.Enabled = !status;
@@ -237,6 +239,8 @@ namespace SuperQr.Core
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // The frame-rate thread would otherwise keep invoking on the closed control.
+            frameRateHelper.Stop();
             DisConnect();
         }
 
@@ -350,17 +354,17 @@ namespace SuperQr.Core
 
                 double mincos = 0.0;
 
-                // Only i = 2 and 3 are used, so only the corners at approx[1] and approx[2] are
-                // tested. mincos keeps the largest cosine seen. Negative cosines (obtuse corners)
-                // never raise it above its starting 0.
-                for (int i = 0; i < 4; i++)
+                // i = 2 to 5 wrap around the quadrilateral, so the corners at approx[1], approx[2],
+                // approx[3] and approx[0] are all tested. mincos keeps the largest cosine seen.
+                // Negative cosines (obtuse corners) never raise it above its starting 0.
+                for (int i = 0; i < 6; i++)
                 {
                     if (i < 2)
                     {
                         continue;
                     }
 
-                    double maxCos = angle(approx[i], approx[i - 2], approx[i - 1]);
+                    double maxCos = angle(approx[i % 4], approx[i - 2], approx[(i - 1) % 4]);
 
 
                     if (maxCos>mincos)

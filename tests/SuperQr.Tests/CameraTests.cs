@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using AForge.Video.DirectShow;
 using SuperQr.Core;
 using SuperQr.Core.Impl;
 using Xunit;
@@ -75,6 +76,7 @@ namespace SuperQr.Tests
                     Assert.True(PumpUntil(() => window.Image != null && frameRate.Text != "/", 5000));
                     Assert.True(PumpUntil(() => HasRedInGuideBox(window.Image), 5000));
                     Assert.False(open.Enabled);
+                    Assert.False(Get<ComboBox>(camera, "cbo_camera").Enabled);
                 }
                 finally
                 {
@@ -86,13 +88,37 @@ namespace SuperQr.Tests
                 PumpUntil(() => false, 300);
                 Assert.Same(last, window.Image);
 
-                // Closing the hosting window disconnects the camera; the close is cancelled here
-                // so that the close button can still stop the frame-rate counter.
+                // Closing the hosting window disconnects the camera and stops the frame-rate
+                // counter; the close is cancelled here so that the control can still be read.
                 open.PerformClick();
+                string rate = frameRate.Text;
                 form.FormClosing += (sender, e) => e.Cancel = true;
                 form.Close();
                 Assert.Null(Get<object>(camera, "videoDevice"));
+                PumpUntil(() => false, 700);
+                Assert.Equal(rate, frameRate.Text);
                 close.PerformClick();
+            }
+        }
+
+        [Fact]
+        public void PickingACameraWithNoVideoCapabilitiesLeavesTheResolutionListEmpty()
+        {
+            WagUcQrDecodeCamera camera = new WagUcQrDecodeCamera { Dock = DockStyle.Fill };
+            using (Form form = new Form { Size = new Size(800, 560) })
+            {
+                form.Controls.Add(camera);
+                form.Show();
+                Application.DoEvents();
+                // The stand-in gives a device of any other moniker no capabilities.
+                Get<FilterInfoCollection>(camera, "videoDevices").Add(new FilterInfo("Camera without formats", "@device:none"));
+                ComboBox cameras = Get<ComboBox>(camera, "cbo_camera");
+                cameras.Items.Add("Camera without formats");
+
+                cameras.SelectedIndex = 1;
+                ComboBox resolutions = Get<ComboBox>(camera, "cbo_camera_capability");
+                Assert.Empty(resolutions.Items);
+                Assert.Equal(-1, resolutions.SelectedIndex);
             }
         }
     }
