@@ -174,7 +174,10 @@ namespace SuperQr.Core
 
                     if (!args.LogoBackColorTransparent)
                     {
-                        g.FillPath(new SolidBrush(args.LogoBackColor), path);
+                        using (var brush = new SolidBrush(args.LogoBackColor))
+                        {
+                            g.FillPath(brush, path);
+                        }
                     }
 
                     path.Dispose();
@@ -187,6 +190,7 @@ namespace SuperQr.Core
                 graphics.DrawImage(canvas, logo_x, logo_y, logo_width, logo_height);
                 canvas.Dispose();
             }
+            img.Dispose();
 
             return map;
         }

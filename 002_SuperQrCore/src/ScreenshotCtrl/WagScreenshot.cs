@@ -510,6 +510,8 @@ namespace SuperQr.Core.ScreenshotCtrl
             {
                 return;
             }
+            // Esc may come in the middle of a drawing drag, which has confined the cursor.
+            ClipCursor(true);
             this.DialogResult = DialogResult.Cancel;
         }
         #endregion
@@ -708,6 +710,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             NativeMethods.BitBlt(hDc, 0, 0, this.Width, this.Height, hSrc, 0, 0, NativeMethods.TernaryRasterOperations.SRCCOPY);
             NativeMethods.ReleaseDC(hDesk, hSrc);
             scGraphics.ReleaseHdc(hDc);
+            scGraphics.Dispose();
             dest = image;
             return dest;
         }
@@ -843,7 +846,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             {
                 x = rect.X + 2;
             }
-            if (rect.Y - textSize.Width < screenBounds.Y + 3)
+            if (rect.Y - textSize.Height < screenBounds.Y + 3)
             {
                 y = rect.Y + 2;
             }
