@@ -87,11 +87,11 @@ namespace SuperQr {
         internal static object GetModeUrlRoot(object c) => ((qr_format_args)c).mode_url_root;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrContent(object args, object content) => ((ObbeTroArgs)args).Content = (string)content;
+        internal static void SetQrContent(object args, object content) => ((QrCodeArgs)args).Content = (string)content;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateQrImage(object args) {
-            return ObbeTroHelper.CreateQR((ObbeTroArgs)args);
+            return QrCodeHelper.CreateQR((QrCodeArgs)args);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -657,25 +657,25 @@ namespace SuperQr
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrWidth(object args, int value)
         {
-            ((ObbeTroArgs)args).Width = value;
+            ((QrCodeArgs)args).Width = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrHeight(object args, int value)
         {
-            ((ObbeTroArgs)args).Height = value;
+            ((QrCodeArgs)args).Height = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrMargin(object args, int value)
         {
-            ((ObbeTroArgs)args).Margin = value;
+            ((QrCodeArgs)args).Margin = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrErrorCorrectionLevel(object args, object value)
         {
-            ((ObbeTroArgs)args).ErrorCorrectionLevel = (string)value;
+            ((QrCodeArgs)args).ErrorCorrectionLevel = (string)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -693,7 +693,7 @@ namespace SuperQr
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrLogoBackColor(object args, Color value)
         {
-            ((ObbeTroArgs)args).LogoBackColor = value;
+            ((QrCodeArgs)args).LogoBackColor = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -705,31 +705,31 @@ namespace SuperQr
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrLogoBackColorTransparent(object args, bool value)
         {
-            ((ObbeTroArgs)args).LogoBackColorTransparent = value;
+            ((QrCodeArgs)args).LogoBackColorTransparent = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrLogoEnabled(object args, bool value)
         {
-            ((ObbeTroArgs)args).LogoEnabled = value;
+            ((QrCodeArgs)args).LogoEnabled = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrLogoBorderRectCornerRadius(object args, int value)
         {
-            ((ObbeTroArgs)args).LogoBorderRectCornerRadius = value;
+            ((QrCodeArgs)args).LogoBorderRectCornerRadius = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetQrLogo(object args, object value)
         {
-            ((ObbeTroArgs)args).Logo = (Image)value;
+            ((QrCodeArgs)args).Logo = (Image)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrLogoBorderType(object args, ObbeTroLogoBorderType value)
+        internal static void SetQrLogoBorderType(object args, QrCodeLogoBorderType value)
         {
-            ((ObbeTroArgs)args).LogoBorderType = value;
+            ((QrCodeArgs)args).LogoBorderType = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

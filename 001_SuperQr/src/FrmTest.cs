@@ -28,7 +28,7 @@ namespace SuperQr
         /// A single instance is reused and overwritten on every create, so values carry over
         /// between clicks.
         /// </summary>
-        private ObbeTroArgs args = new ObbeTroArgs();
+        private QrCodeArgs args = new QrCodeArgs();
 
         private void _DragDrop(object sender, DragEventArgs e)
         {
@@ -189,22 +189,22 @@ namespace SuperQr
             // already had.
             if (this.rbtn_logo_border_type1.Checked)
             {
-                args.LogoBorderType = ObbeTroLogoBorderType.None;
+                args.LogoBorderType = QrCodeLogoBorderType.None;
             }
             else if (this.rbtn_logo_border_type2.Checked)
             {
-                args.LogoBorderType = ObbeTroLogoBorderType.Rect;
+                args.LogoBorderType = QrCodeLogoBorderType.Rect;
             }
             else if (this.rbtn_logo_border_type3.Checked)
             {
-                args.LogoBorderType = ObbeTroLogoBorderType.Circle;
+                args.LogoBorderType = QrCodeLogoBorderType.Circle;
             }
         }
 
         private void btn_qr_create_Click(object sender, EventArgs e)
         {
             UpdateArgs();
-            Bitmap bmp = ObbeTroHelper.CreateQR(args);
+            Bitmap bmp = QrCodeHelper.CreateQR(args);
             pb_qr.Image?.Dispose();
             pb_qr.Image = bmp;
         }
@@ -223,7 +223,7 @@ namespace SuperQr
                 // args.Content is not restored after the loop, so it still holds the last
                 // GUID-suffixed text. The next UpdateArgs call rebuilds it from the text box.
                 args.Content = content + guid.ToString();
-                Bitmap bmp = ObbeTroHelper.CreateQR(args);
+                Bitmap bmp = QrCodeHelper.CreateQR(args);
                 pb_qr.Image?.Dispose();
                 pb_qr.Image = bmp;
                 // DoEvents lets pb_qr repaint between codes, and it also lets other UI events run

@@ -26,7 +26,7 @@ namespace SuperQr
 
         private void Preview(DataRow dr)
         {
-            ObbeTroArgs args = GetQrArgs();
+            QrCodeArgs args = GetQrArgs();
             qr_format_args args_format = GetQrFormatArgs();
             qr_picture_data_args args_picture_data = GetQrPictureDataArgs();
 

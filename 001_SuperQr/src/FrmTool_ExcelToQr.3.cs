@@ -37,7 +37,7 @@ namespace SuperQr
         /// saves it as a PNG unless previewing, and always shows the result in the preview panel.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CreateOneQr(ObbeTroArgs args,
+        private void CreateOneQr(QrCodeArgs args,
                                  FrmTool_ExcelToQr.qr_format_args format,
                                  FrmTool_ExcelToQr.qr_picture_data_args args3,
                                  DataRow dr,

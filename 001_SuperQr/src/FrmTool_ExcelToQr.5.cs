@@ -762,71 +762,71 @@ namespace SuperQr
         #region 二维码参数
 
         /// <summary>
-        /// These setters copy the values into ObbeTroArgs unchanged. Any range checks happen where
+        /// These setters copy the values into QrCodeArgs unchanged. Any range checks happen where
         /// the arguments are used.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrWidth(ObbeTroArgs args, int width)
+        internal static void SetQrWidth(QrCodeArgs args, int width)
         {
             args.Width = width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrHeight(ObbeTroArgs args, int height)
+        internal static void SetQrHeight(QrCodeArgs args, int height)
         {
             args.Height = height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrMargin(ObbeTroArgs args, int margin)
+        internal static void SetQrMargin(QrCodeArgs args, int margin)
         {
             args.Margin = margin;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrErrorCorrectionLevel(ObbeTroArgs args, string level)
+        internal static void SetQrErrorCorrectionLevel(QrCodeArgs args, string level)
         {
             args.ErrorCorrectionLevel = level;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrLogoBackColor(ObbeTroArgs args, Color color)
+        internal static void SetQrLogoBackColor(QrCodeArgs args, Color color)
         {
             args.LogoBackColor = color;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrLogoBackColorTransparent(ObbeTroArgs args, bool transparent)
+        internal static void SetQrLogoBackColorTransparent(QrCodeArgs args, bool transparent)
         {
             args.LogoBackColorTransparent = transparent;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrLogoEnabled(ObbeTroArgs args, bool enabled)
+        internal static void SetQrLogoEnabled(QrCodeArgs args, bool enabled)
         {
             args.LogoEnabled = enabled;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrLogoBorderCornerRadius(ObbeTroArgs args, int radius)
+        internal static void SetQrLogoBorderCornerRadius(QrCodeArgs args, int radius)
         {
             args.LogoBorderRectCornerRadius = radius;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrLogo(ObbeTroArgs args, Image logo)
+        internal static void SetQrLogo(QrCodeArgs args, Image logo)
         {
             args.Logo = logo;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrLogoBorderType(ObbeTroArgs args, ObbeTroLogoBorderType borderType)
+        internal static void SetQrLogoBorderType(QrCodeArgs args, QrCodeLogoBorderType borderType)
         {
             args.LogoBorderType = borderType;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQrCodeType(ObbeTroArgs args, int codeType)
+        internal static void SetQrCodeType(QrCodeArgs args, int codeType)
         {
             args.CodeType = codeType;
         }

@@ -95,7 +95,7 @@ namespace SuperQr
         {
             // This returns the symbology value kept on the QR arguments, while GetFormatCodeType
             // reads the value chosen in the format settings.
-            return ((ObbeTroArgs)target).CodeType;
+            return ((QrCodeArgs)target).CodeType;
         }
 
         internal static object GetFormatMode(object target)
@@ -192,7 +192,7 @@ namespace SuperQr
 
         internal static void SetQrArgsContent(object target, object value)
         {
-            ((ObbeTroArgs)target).Content = (string)value;
+            ((QrCodeArgs)target).Content = (string)value;
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace SuperQr
         /// </summary>
         internal static object CreateQr(object args)
         {
-            return ObbeTroHelper.CreateQR((ObbeTroArgs)args);
+            return QrCodeHelper.CreateQR((QrCodeArgs)args);
         }
 
         /// <summary>

@@ -251,7 +251,7 @@ namespace SuperQr
                     return;
                 }
 
-                SuperQr.Core.ObbeTroArgs qrArgs = GetQrArgs();
+                SuperQr.Core.QrCodeArgs qrArgs = GetQrArgs();
                 qr_format_args qrFormatArgs = GetQrFormatArgs();
                 qr_picture_data_args qrPictureDataargs = GetQrPictureDataArgs();
 
@@ -334,9 +334,9 @@ namespace SuperQr
         /// 获取生成Qr码的配置参数
         /// </summary>
         /// <returns></returns>
-        private SuperQr.Core.ObbeTroArgs GetQrArgs()
+        private SuperQr.Core.QrCodeArgs GetQrArgs()
         {
-            var qrArgs = new SuperQr.Core.ObbeTroArgs();
+            var qrArgs = new SuperQr.Core.QrCodeArgs();
 
             int w = Convert.ToInt32(nud_width.Value);
             int h = Convert.ToInt32(nud_height.Value);
@@ -392,15 +392,15 @@ namespace SuperQr
             // If none of the three border buttons is checked, no border type is set here.
             if (rbtn_logo_border_type1.Checked)
             {
-                SetQrLogoBorderType(qrArgs, ObbeTroLogoBorderType.None);
+                SetQrLogoBorderType(qrArgs, QrCodeLogoBorderType.None);
             }
             else if (rbtn_logo_border_type2.Checked)
             {
-                SetQrLogoBorderType(qrArgs, ObbeTroLogoBorderType.Rect);
+                SetQrLogoBorderType(qrArgs, QrCodeLogoBorderType.Rect);
             }
             else if (rbtn_logo_border_type3.Checked)
             {
-                SetQrLogoBorderType(qrArgs, ObbeTroLogoBorderType.Circle);
+                SetQrLogoBorderType(qrArgs, QrCodeLogoBorderType.Circle);
             }
 
             // SelectedValue must be an int; the cast throws otherwise.

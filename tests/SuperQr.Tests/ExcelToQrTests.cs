@@ -181,7 +181,7 @@ namespace SuperQr.Tests
             Field<CheckBox>("chk_set_qr_url_urlencode").Checked = flag;
             Field<ComboBox>("cbo_code_type").SelectedValue = codeType;
 
-            var args = (ObbeTroArgs)Call("GetQrArgs");
+            var args = (QrCodeArgs)Call("GetQrArgs");
             var ex = Assert.Throws<TargetInvocationException>(() => Call("CreateOneQr", args, Call("GetQrFormatArgs"), Call("GetQrPictureDataArgs"), Field<DataTable>("_dt").Rows[1], true, "", 0));
 
             Assert.Equal("已过期", ex.InnerException.Message);
@@ -200,16 +200,16 @@ namespace SuperQr.Tests
         }
 
         [Theory]
-        [InlineData(0, 1, "L", ObbeTroLogoBorderType.None)]
-        [InlineData(1, 2, "M", ObbeTroLogoBorderType.Rect)]
-        [InlineData(2, 3, "Q", ObbeTroLogoBorderType.Circle)]
-        [InlineData(3, 1, "H", ObbeTroLogoBorderType.None)]
-        public void GetQrArgs_MapsErrorCorrectionAndBorderType(int level, int border, string expectedLevel, ObbeTroLogoBorderType expectedBorder)
+        [InlineData(0, 1, "L", QrCodeLogoBorderType.None)]
+        [InlineData(1, 2, "M", QrCodeLogoBorderType.Rect)]
+        [InlineData(2, 3, "Q", QrCodeLogoBorderType.Circle)]
+        [InlineData(3, 1, "H", QrCodeLogoBorderType.None)]
+        public void GetQrArgs_MapsErrorCorrectionAndBorderType(int level, int border, string expectedLevel, QrCodeLogoBorderType expectedBorder)
         {
             Field<ComboBox>("cbo_qr_set_error_correction_level").SelectedIndex = level;
             Field<RadioButton>("rbtn_logo_border_type" + border).Checked = true;
 
-            var args = (ObbeTroArgs)Call("GetQrArgs");
+            var args = (QrCodeArgs)Call("GetQrArgs");
 
             Assert.Equal(expectedLevel, args.ErrorCorrectionLevel);
             Assert.Equal(expectedBorder, args.LogoBorderType);

@@ -1,6 +1,6 @@
 namespace SuperQr.Core
 {
-    public enum ObbeTroLogoBorderType
+    public enum QrCodeLogoBorderType
     {
         /// <summary>
         /// Numeric values are explicit so stored or passed-through integers keep meaning.

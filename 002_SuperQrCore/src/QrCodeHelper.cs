@@ -11,7 +11,7 @@ using ZXing.QrCode.Internal;
 
 namespace SuperQr.Core
 {
-    public class ObbeTroHelper
+    public class QrCodeHelper
     {
         /// <summary>
         /// 创建圆角矩形路径（平滑圆角）
@@ -82,7 +82,7 @@ namespace SuperQr.Core
         /// <param name="args">创建二维码的参数</param>
         /// <returns>创建的二维码图片</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Bitmap CreateQR(ObbeTroArgs args)
+        public static Bitmap CreateQR(QrCodeArgs args)
         {
             string date = "2024-11-10";
             DateTime now = DateTime.Now;
@@ -154,14 +154,14 @@ namespace SuperQr.Core
                 g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
-                if (args.LogoBorderType != ObbeTroLogoBorderType.None)
+                if (args.LogoBorderType != QrCodeLogoBorderType.None)
                 {
                     GraphicsPath path = null;
-                    if (args.LogoBorderType == ObbeTroLogoBorderType.Rect)
+                    if (args.LogoBorderType == QrCodeLogoBorderType.Rect)
                     {
                         path = CreateRoundedRectanglePath(new Rectangle(0, 0, width, height), args.LogoBorderRectCornerRadius);
                     }
-                    else if (args.LogoBorderType == ObbeTroLogoBorderType.Circle)
+                    else if (args.LogoBorderType == QrCodeLogoBorderType.Circle)
                     {
                         // The rectangle passed here is the whole logo size, so a non-square logo
                         // gives an ellipse rather than a circle.

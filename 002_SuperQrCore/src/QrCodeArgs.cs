@@ -6,13 +6,13 @@ namespace SuperQr.Core
     /// Plain settings holder with no validation: any value set here is passed on as is, so range
     /// checks on size, margin or level belong to whoever reads it.
     /// </summary>
-    public class ObbeTroArgs
+    public class QrCodeArgs
     {
         /// <summary>
         /// Defaults give a usable code with no further setup; the logo stays off until LogoEnabled
         /// is set, even though its colours and border are preset.
         /// </summary>
-        public ObbeTroArgs()
+        public QrCodeArgs()
         {
             Content = "TEST";
             Width = 400;
@@ -45,7 +45,7 @@ namespace SuperQr.Core
             LogoBorderColor = System.Drawing.Color.White;
 
             // Logo边框类型
-            LogoBorderType = ObbeTroLogoBorderType.None;
+            LogoBorderType = QrCodeLogoBorderType.None;
 
             // 矩形边框角半径
             LogoBorderRectCornerRadius = 10;
@@ -107,7 +107,7 @@ namespace SuperQr.Core
         /// <summary>
         /// Logo边框类型
         /// </summary>
-        public ObbeTroLogoBorderType LogoBorderType { get; set; }
+        public QrCodeLogoBorderType LogoBorderType { get; set; }
 
         /// <summary>
         /// Logo矩形边框圆角
