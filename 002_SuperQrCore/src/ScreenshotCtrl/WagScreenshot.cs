@@ -47,7 +47,7 @@ namespace SuperQr.Core.ScreenshotCtrl
         private Image _image;
         private WagDrawStyle wagDrawStyle1;
 
-        #region 构造函数了解0
+        #region 构造函数
         public WagScreenshot()
         {
             // This call is required by the Windows Form Designer.
@@ -61,7 +61,7 @@ namespace SuperQr.Core.ScreenshotCtrl
         {
 
         }
-        #region 控件图片性能位置初始化函数 了解1
+        #region 控件图片性能位置初始化函数
         private void Init()
         {
             //窗口初始化设置
@@ -182,7 +182,7 @@ namespace SuperQr.Core.ScreenshotCtrl
         }
         #endregion
 
-        #region 重写panint事件 利用了重载6的方法
+        #region 重写paint事件
 
         protected override void OnLoad(EventArgs e)
         {
@@ -760,7 +760,7 @@ namespace SuperQr.Core.ScreenshotCtrl
         #region 样式编辑
 
         /// <summary>
-        /// 显示绘画样式编辑工具,了解12
+        /// 显示绘画样式编辑工具
         /// </summary>
         private void ShowDrawStyle()
         {
@@ -950,7 +950,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             }
         }
         #endregion
-        #region 保存绘画区域 未涉及
+        #region 保存绘画区域
         /// <summary>
         /// 保存绘画区域
         /// </summary>
@@ -974,7 +974,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             this._image = image;
         }
         #endregion
-        #region 位置相关 未涉及
+        #region 位置相关
 
         /// <summary>
         /// 确定新选择的区域
