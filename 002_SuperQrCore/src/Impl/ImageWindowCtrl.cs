@@ -279,8 +279,7 @@ namespace SuperQr.Core.Impl
             // Refresh must run on the UI thread, so calls from other threads are marshalled with
             // BeginInvoke, which does not wait for a UI thread that may itself be waiting for the
             // calling thread (the camera's WaitForStop).
-            bool isToTop = InvokeRequired;
-            if (isToTop)
+            if (InvokeRequired)
             {
                 BeginInvoke(new Action(() => Refresh()));
             }
@@ -345,8 +344,7 @@ namespace SuperQr.Core.Impl
         }
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            bool focus = this.Image == null;
-            if (focus)
+            if (this.Image == null)
             {
                 base.OnMouseWheel(e);
                 return;
@@ -492,8 +490,7 @@ namespace SuperQr.Core.Impl
         }
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            bool focus = this.Image == null;
-            if (focus)
+            if (this.Image == null)
             {
                 base.OnMouseMove(e);
                 return;
@@ -534,8 +531,7 @@ namespace SuperQr.Core.Impl
         protected override void OnMouseUp(MouseEventArgs e)
         {
             Cursor = Cursors.Hand;
-            bool focus = this.Image == null;
-            if (focus)
+            if (this.Image == null)
             {
                 base.OnMouseUp(e);
                 return;
