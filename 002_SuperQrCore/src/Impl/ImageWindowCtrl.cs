@@ -421,13 +421,13 @@ namespace SuperQr.Core.Impl
         /// <summary>
         /// 缩放以自己为中心
         /// </summary>
-        /// <param name="radio"></param>
-        public void ScaleImage(double radio)
+        /// <param name="ratio"></param>
+        public void ScaleImage(double ratio)
         {
             m_RatioL = Ratio;
-            m_Ratio = radio;
+            m_Ratio = ratio;
             //鼠标位置为中心(Image控件的中心)进行视图缩放;
-            ScaleImage(radio, new System.Drawing.Point(this.Width / 2, this.Height / 2));
+            ScaleImage(ratio, new System.Drawing.Point(this.Width / 2, this.Height / 2));
         }
 
         /// <summary>
