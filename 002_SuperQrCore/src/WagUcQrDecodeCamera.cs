@@ -36,9 +36,7 @@ namespace SuperQr.Core
         {
             videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
 
-            var cbFinded = videoDevices.Count != 0 ;
-
-            if (cbFinded)
+            if (videoDevices.Count != 0)
             {
                 foreach (FilterInfo device in videoDevices)
                 {
@@ -65,9 +63,7 @@ namespace SuperQr.Core
         {
             var index = cbo_camera.SelectedIndex;
 
-            var sign = index >= 0;
-
-            if (!sign)
+            if (index < 0)
             {
                 return;
             }
@@ -176,9 +172,7 @@ namespace SuperQr.Core
 
             // The view is fitted to the image only on the first frame after opening. Closing sets
             // the flag again.
-            var dbg = _bShowFirst;
-
-            if (!dbg)
+            if (!_bShowFirst)
             {
                 return;
             }
@@ -194,16 +188,14 @@ namespace SuperQr.Core
             // indexes it with the combo box's selected index.
             videoCapabilities = videoCaptureDevice.VideoCapabilities;
 
-            VideoCapabilities[] rectangles = videoCapabilities;
-
-            for (int i = 0; i < rectangles.Length; i++)
+            for (int i = 0; i < videoCapabilities.Length; i++)
             {
-                var item = rectangles[i];
+                var item = videoCapabilities[i];
 
                 cbo_camera_capability.Items.Add(string.Format("{0} * {1}", item.FrameSize.Width, item.FrameSize.Height));
             }
 
-            cbo_camera_capability.SelectedIndex = rectangles.Length > 0 ? 0 : -1;
+            cbo_camera_capability.SelectedIndex = videoCapabilities.Length > 0 ? 0 : -1;
 
         }
 
