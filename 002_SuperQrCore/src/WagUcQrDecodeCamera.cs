@@ -336,18 +336,18 @@ namespace SuperQr.Core
                 var area = Math.Abs(Cv2.ContourArea(approx));
 
                 // Contours of 50 px² or less are treated as noise.
-                var dbg = area > 50.0;
+                var isLargeEnough = area > 50.0;
 
-                if (!dbg)
+                if (!isLargeEnough)
                 {
                     continue;
                 }
 
 
-                double mincos = 0.0;
+                double maxCos = 0.0;
 
                 // i = 2 to 5 wrap around the quadrilateral, so the corners at approx[1], approx[2],
-                // approx[3] and approx[0] are all tested. mincos keeps the largest cosine seen.
+                // approx[3] and approx[0] are all tested. maxCos keeps the largest cosine seen.
                 // Negative cosines (obtuse corners) never raise it above its starting 0.
                 for (int i = 0; i < 6; i++)
                 {
@@ -356,18 +356,18 @@ namespace SuperQr.Core
                         continue;
                     }
 
-                    double maxCos = angle(approx[i % 4], approx[i - 2], approx[(i - 1) % 4]);
+                    double cos = angle(approx[i % 4], approx[i - 2], approx[(i - 1) % 4]);
 
 
-                    if (maxCos>mincos)
+                    if (cos>maxCos)
                     {
-                        mincos = maxCos;
+                        maxCos = cos;
                     }
                 }
 
                 // A cosine below 0.1 means the corner is wider than about 84°, so acute corners
                 // reject the shape.
-                var passedLimitCos= mincos < 0.1;
+                var passedLimitCos= maxCos < 0.1;
 
                 if (!passedLimitCos)
                 {
@@ -391,13 +391,13 @@ namespace SuperQr.Core
                     var min = Math.Min(w, h);
                     var max = Math.Max(w, h);
 
-                    var ration = min / max;
+                    var ratio = min / max;
 
                     // The shape must be nearly square (short/long side > 0.85) and smaller than a
                     // quarter of the image in each direction. With a 640x480 image that means w <
                     // 160 and h < 120, because of integer division. The first match ends the
                     // search.
-                    if ((ration > 0.85) && (w < grayImage.Cols / 4) && (h < grayImage.Rows / 4))
+                    if ((ratio > 0.85) && (w < grayImage.Cols / 4) && (h < grayImage.Rows / 4))
                     {
                         Debug.WriteLine($"area={area} arcLength={arcLength.ToString("0.00")} epsilon={epsilon.ToString("0.00")}");
 
