@@ -56,7 +56,7 @@ namespace SuperQr.Core
             };
 
             frameRateHelper.Init();
-            ParentForm.FormClosing += Form1_FormClosing;
+            ParentForm.FormClosing += ParentForm_FormClosing;
         }
 
         private void cbo_camera_SelectedIndexChanged(object sender, EventArgs e)
@@ -229,7 +229,7 @@ namespace SuperQr.Core
         }
 
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void ParentForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The frame-rate thread would otherwise keep invoking on the closed control.
             frameRateHelper.Stop();
