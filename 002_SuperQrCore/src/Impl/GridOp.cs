@@ -39,13 +39,13 @@ namespace SuperQr.Core.Impl
             var dr = cp.Row;
 
             var newIndex = dgv.SelectedRows[0].Index + 1;
-            var prevRow = dgv.Rows[newIndex].DataBoundItem as DataRowView;
-            var prevRowSt = prevRow.Row;
-            object prevValue = prevRowSt[dataColumn];
+            var nextRow = dgv.Rows[newIndex].DataBoundItem as DataRowView;
+            var nextRowSt = nextRow.Row;
+            object nextValue = nextRowSt[dataColumn];
 
-            prevRowSt[dataColumn] = dr[dataColumn];
+            nextRowSt[dataColumn] = dr[dataColumn];
 
-            dr[dataColumn] = prevValue;
+            dr[dataColumn] = nextValue;
         }
 
         public static void SetDGVTwoRowsExchange(this DataGridView dgv, string dataColumn)
@@ -82,13 +82,13 @@ namespace SuperQr.Core.Impl
                     var droppedRowSt = droppedRow.DataBoundItem as DataRowView;
                     var droppedRowDt = (droppedRowSt.Row as DataRow);
 
-                    var prevRow = dgv.Rows[rowIndex].DataBoundItem as DataRowView;
-                    var prevRowSt = prevRow.Row;
-                    object prevValue = prevRowSt[dataColumn];
+                    var targetRow = dgv.Rows[rowIndex].DataBoundItem as DataRowView;
+                    var targetRowSt = targetRow.Row;
+                    object targetValue = targetRowSt[dataColumn];
 
-                    prevRowSt[dataColumn] = droppedRowDt[dataColumn];
+                    targetRowSt[dataColumn] = droppedRowDt[dataColumn];
 
-                    droppedRowDt[dataColumn] = prevValue;
+                    droppedRowDt[dataColumn] = targetValue;
                 }
             };
         }
@@ -102,8 +102,8 @@ namespace SuperQr.Core.Impl
                 // DragEventArgs gives X and Y in screen coordinates, so each row's displayed
                 // rectangle is converted to screen space before the hit test. Rows scrolled out of
                 // view get an empty rectangle and never match; -1 means no row is under the point.
-                var tartgetRectp = dgv.RectangleToScreen(rec);
-                if (tartgetRectp.Contains(x, y))
+                var targetRect = dgv.RectangleToScreen(rec);
+                if (targetRect.Contains(x, y))
                 {
                     rowIndex = i;
                     break;
