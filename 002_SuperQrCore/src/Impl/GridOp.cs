@@ -80,7 +80,7 @@ namespace SuperQr.Core.Impl
                     var droppedRow = e.Data.GetData(
                         typeof(DataGridViewRow)) as DataGridViewRow;
                     var droppedRowSt = droppedRow.DataBoundItem as DataRowView;
-                    var droppedRowDt = (droppedRowSt.Row as DataRow);
+                    var droppedRowDt = droppedRowSt.Row;
 
                     var targetRow = dgv.Rows[rowIndex].DataBoundItem as DataRowView;
                     var targetRowSt = targetRow.Row;
