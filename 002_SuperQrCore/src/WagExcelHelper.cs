@@ -189,20 +189,17 @@ namespace SuperQr.Core
                         // FromOADate counts days from 1899-12-30, with the fraction as time of
                         // day, e.g. 1.5 gives "1899-12-31 12:00".
                         var vdate = DateTime.FromOADate(double.Parse(value, CultureInfo.InvariantCulture));
-                        var svalue = vdate.ToString("yyyy-MM-dd HH:mm");
-                        value = svalue;
+                        value = vdate.ToString("yyyy-MM-dd HH:mm");
                     }
                     else if (datekind == 2)
                     {
                         var vdate = DateTime.FromOADate(double.Parse(value, CultureInfo.InvariantCulture));
-                        var svalue = vdate.ToString("yyyy-MM-dd");
-                        value = svalue;
+                        value = vdate.ToString("yyyy-MM-dd");
                     }
                     else if (datekind == 3)
                     {
                         var vdate = DateTime.FromOADate(double.Parse(value, CultureInfo.InvariantCulture));
-                        var svalue = vdate.ToString("yyyy-MM");
-                        value = svalue;
+                        value = vdate.ToString("yyyy-MM");
                     }
                 }
                 catch (Exception ex)
