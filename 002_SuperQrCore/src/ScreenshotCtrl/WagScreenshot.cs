@@ -16,7 +16,7 @@ namespace SuperQr.Core.ScreenshotCtrl
     {
         #region fields
         private Cursor _Cursor_Custom = Cursors.Default;//选择区域时使用的指针
-        private Cursor _Cursor_Corss = Cursors.Cross;
+        private Cursor _Cursor_Cross = Cursors.Cross;
         private Point _Point_MouseDown;
         private Point _Point_End;
         private bool _bMouseDown;
@@ -113,8 +113,8 @@ namespace SuperQr.Core.ScreenshotCtrl
         /// </summary>
         public Cursor CursorDraw_Cross
         {
-            get { return _Cursor_Corss; }
-            set { _Cursor_Corss = value; }
+            get { return _Cursor_Cross; }
+            set { _Cursor_Cross = value; }
         }
 
 
@@ -499,7 +499,7 @@ namespace SuperQr.Core.ScreenshotCtrl
                 this._listPoint.Clear();
             this._listPoint = null;
             _Cursor_Custom = null;
-            _Cursor_Corss = null;
+            _Cursor_Cross = null;
         }
 
         protected override void OnKeyUp(KeyEventArgs e)
