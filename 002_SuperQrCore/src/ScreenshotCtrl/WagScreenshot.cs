@@ -572,8 +572,7 @@ namespace SuperQr.Core.ScreenshotCtrl
         {
             string strFilePath;
             ImageFormat imageFormat;
-            bool isDraw = SelectedImage;
-            if (!isDraw)
+            if (!SelectedImage)
             {
                 return;
             }
@@ -615,8 +614,7 @@ namespace SuperQr.Core.ScreenshotCtrl
 
         private void Click_DrawCtrl_ButtonAccept(object sender, EventArgs e)
         {
-            bool isDraw = SelectedImage;
-            if (!isDraw)
+            if (!SelectedImage)
             {
                 this.DialogResult = DialogResult.Cancel;
                 return;
@@ -698,7 +696,6 @@ namespace SuperQr.Core.ScreenshotCtrl
             // Copies the desktop device context into a 32-bit bitmap the size of the screen. The
             // blit size comes from the form, so this depends on Init having already set Bounds to
             // the screen.
-            Image dest;
             Rectangle ScreenArea = Screen.GetBounds(this);
             Bitmap image = new Bitmap(ScreenArea.Width, ScreenArea.Height, PixelFormat.Format32bppArgb);
             Graphics scGraphics = Graphics.FromImage(image);
@@ -711,8 +708,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             NativeMethods.ReleaseDC(hDesk, hSrc);
             scGraphics.ReleaseHdc(hDc);
             scGraphics.Dispose();
-            dest = image;
-            return dest;
+            return image;
         }
         #region 截图工具
         /// <summary>
