@@ -762,18 +762,18 @@ namespace SuperQr.Core.ScreenshotCtrl
         {
             int posX = 0;
             int posY = 0;
-            Rectangle rectCircle = wagDrawCtrl1.Bounds;
+            Rectangle toolbarBounds = wagDrawCtrl1.Bounds;
             //根据工具栏的停靠位置确定样式栏位置
             DrawCtrlDockStyle style = wagDrawCtrl1.DrawToolsDockStyle;
             if (style == DrawCtrlDockStyle.Top || style == DrawCtrlDockStyle.BottomUp)
             {
-                posX = rectCircle.X;
-                posY = rectCircle.Y - wagDrawStyle1.Height - 2;
+                posX = toolbarBounds.X;
+                posY = toolbarBounds.Y - wagDrawStyle1.Height - 2;
             }
             else if (style == DrawCtrlDockStyle.Bottom)
             {
-                posX = rectCircle.X;
-                posY = rectCircle.Bottom + 2;
+                posX = toolbarBounds.X;
+                posY = toolbarBounds.Bottom + 2;
             }
             this.wagDrawStyle1.Location = new Point(posX, posY);
             this.wagDrawStyle1.Visible = true;
