@@ -57,7 +57,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             Init();
         }
         #endregion
-        private void _Load(object sender, EventArgs e)
+        private void WagScreenshot_Load(object sender, EventArgs e)
         {
 
         }
@@ -1360,7 +1360,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             this.Controls.Add(this.wagDrawCtrl1);
             this.Name = "WagScreenshot";
             this.Text = "WagScreenshot";
-            this.Load += new EventHandler(this._Load);
+            this.Load += new EventHandler(this.WagScreenshot_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
