@@ -127,22 +127,22 @@ namespace SuperQr.Core.ScreenshotCtrl
                 this.colorLabel1.BackColor = Color.Black;
                 // These values give the palette labels their colours. Whatever colour is set on a
                 // palette label becomes the selected colour when that label is clicked.
-                this.colorLabel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
-                this.colorLabel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-                this.colorLabel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
-                this.colorLabel5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
-                this.colorLabel6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))));
-                this.colorLabel7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))));
-                this.colorLabel8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+                this.colorLabel2.BackColor = System.Drawing.Color.FromArgb(153, 153, 153);
+                this.colorLabel3.BackColor = System.Drawing.Color.FromArgb(128, 0, 0);
+                this.colorLabel4.BackColor = System.Drawing.Color.FromArgb(128, 128, 0);
+                this.colorLabel5.BackColor = System.Drawing.Color.FromArgb(0, 128, 0);
+                this.colorLabel6.BackColor = System.Drawing.Color.FromArgb(0, 0, 128);
+                this.colorLabel7.BackColor = System.Drawing.Color.FromArgb(128, 0, 128);
+                this.colorLabel8.BackColor = System.Drawing.Color.FromArgb(0, 128, 128);
                 this.colorLabel9.BackColor = Color.White;
 
-                this.colorLabel10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-                this.colorLabel11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-                this.colorLabel12.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
-                this.colorLabel13.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
-                this.colorLabel14.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
-                this.colorLabel15.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
-                this.colorLabel16.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+                this.colorLabel10.BackColor = System.Drawing.Color.FromArgb(192, 192, 192);
+                this.colorLabel11.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+                this.colorLabel12.BackColor = System.Drawing.Color.FromArgb(255, 255, 0);
+                this.colorLabel13.BackColor = System.Drawing.Color.FromArgb(0, 255, 0);
+                this.colorLabel14.BackColor = System.Drawing.Color.FromArgb(0, 0, 255);
+                this.colorLabel15.BackColor = System.Drawing.Color.FromArgb(255, 0, 255);
+                this.colorLabel16.BackColor = System.Drawing.Color.FromArgb(0, 255, 255);
 
                 // The handlers are attached once, in Init. Calling Init again would attach them
                 // twice and raise ColorChanged twice per click.
