@@ -36,9 +36,7 @@ namespace SuperQr.Core
         {
             videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
 
-            var cbFinded = videoDevices.Count != 0 ;
-
-            if (cbFinded)
+            if (videoDevices.Count != 0)
             {
                 foreach (FilterInfo device in videoDevices)
                 {
@@ -58,16 +56,14 @@ namespace SuperQr.Core
             };
 
             frameRateHelper.Init();
-            ParentForm.FormClosing += Form1_FormClosing;
+            ParentForm.FormClosing += ParentForm_FormClosing;
         }
 
         private void cbo_camera_SelectedIndexChanged(object sender, EventArgs e)
         {
             var index = cbo_camera.SelectedIndex;
 
-            var sign = index >= 0;
-
-            if (!sign)
+            if (index < 0)
             {
                 return;
             }
@@ -176,9 +172,7 @@ namespace SuperQr.Core
 
             // The view is fitted to the image only on the first frame after opening. Closing sets
             // the flag again.
-            var dbg = _bShowFirst;
-
-            if (!dbg)
+            if (!_bShowFirst)
             {
                 return;
             }
@@ -194,16 +188,14 @@ namespace SuperQr.Core
             // indexes it with the combo box's selected index.
             videoCapabilities = videoCaptureDevice.VideoCapabilities;
 
-            VideoCapabilities[] rectangles = videoCapabilities;
-
-            for (int i = 0; i < rectangles.Length; i++)
+            for (int i = 0; i < videoCapabilities.Length; i++)
             {
-                var item = rectangles[i];
+                var item = videoCapabilities[i];
 
                 cbo_camera_capability.Items.Add(string.Format("{0} * {1}", item.FrameSize.Width, item.FrameSize.Height));
             }
 
-            cbo_camera_capability.SelectedIndex = rectangles.Length > 0 ? 0 : -1;
+            cbo_camera_capability.SelectedIndex = videoCapabilities.Length > 0 ? 0 : -1;
 
         }
 
@@ -237,7 +229,7 @@ namespace SuperQr.Core
         }
 
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void ParentForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The frame-rate thread would otherwise keep invoking on the closed control.
             frameRateHelper.Stop();
@@ -344,18 +336,18 @@ namespace SuperQr.Core
                 var area = Math.Abs(Cv2.ContourArea(approx));
 
                 // Contours of 50 px² or less are treated as noise.
-                var dbg = area > 50.0;
+                var isLargeEnough = area > 50.0;
 
-                if (!dbg)
+                if (!isLargeEnough)
                 {
                     continue;
                 }
 
 
-                double mincos = 0.0;
+                double maxCos = 0.0;
 
                 // i = 2 to 5 wrap around the quadrilateral, so the corners at approx[1], approx[2],
-                // approx[3] and approx[0] are all tested. mincos keeps the largest cosine seen.
+                // approx[3] and approx[0] are all tested. maxCos keeps the largest cosine seen.
                 // Negative cosines (obtuse corners) never raise it above its starting 0.
                 for (int i = 0; i < 6; i++)
                 {
@@ -364,18 +356,18 @@ namespace SuperQr.Core
                         continue;
                     }
 
-                    double maxCos = angle(approx[i % 4], approx[i - 2], approx[(i - 1) % 4]);
+                    double cos = angle(approx[i % 4], approx[i - 2], approx[(i - 1) % 4]);
 
 
-                    if (maxCos>mincos)
+                    if (cos>maxCos)
                     {
-                        mincos = maxCos;
+                        maxCos = cos;
                     }
                 }
 
                 // A cosine below 0.1 means the corner is wider than about 84°, so acute corners
                 // reject the shape.
-                var passedLimitCos= mincos < 0.1;
+                var passedLimitCos= maxCos < 0.1;
 
                 if (!passedLimitCos)
                 {
@@ -399,13 +391,13 @@ namespace SuperQr.Core
                     var min = Math.Min(w, h);
                     var max = Math.Max(w, h);
 
-                    var ration = min / max;
+                    var ratio = min / max;
 
                     // The shape must be nearly square (short/long side > 0.85) and smaller than a
                     // quarter of the image in each direction. With a 640x480 image that means w <
                     // 160 and h < 120, because of integer division. The first match ends the
                     // search.
-                    if ((ration > 0.85) && (w < grayImage.Cols / 4) && (h < grayImage.Rows / 4))
+                    if ((ratio > 0.85) && (w < grayImage.Cols / 4) && (h < grayImage.Rows / 4))
                     {
                         Debug.WriteLine($"area={area} arcLength={arcLength.ToString("0.00")} epsilon={epsilon.ToString("0.00")}");
 

@@ -279,8 +279,7 @@ namespace SuperQr.Core.Impl
             // Refresh must run on the UI thread, so calls from other threads are marshalled with
             // BeginInvoke, which does not wait for a UI thread that may itself be waiting for the
             // calling thread (the camera's WaitForStop).
-            bool isToTop = InvokeRequired;
-            if (isToTop)
+            if (InvokeRequired)
             {
                 BeginInvoke(new Action(() => Refresh()));
             }
@@ -345,8 +344,7 @@ namespace SuperQr.Core.Impl
         }
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            bool focus = this.Image == null;
-            if (focus)
+            if (this.Image == null)
             {
                 base.OnMouseWheel(e);
                 return;
@@ -423,13 +421,13 @@ namespace SuperQr.Core.Impl
         /// <summary>
         /// 缩放以自己为中心
         /// </summary>
-        /// <param name="radio"></param>
-        public void ScaleImage(double radio)
+        /// <param name="ratio"></param>
+        public void ScaleImage(double ratio)
         {
             m_RatioL = Ratio;
-            m_Ratio = radio;
+            m_Ratio = ratio;
             //鼠标位置为中心(Image控件的中心)进行视图缩放;
-            ScaleImage(radio, new System.Drawing.Point(this.Width / 2, this.Height / 2));
+            ScaleImage(ratio, new System.Drawing.Point(this.Width / 2, this.Height / 2));
         }
 
         /// <summary>
@@ -492,8 +490,7 @@ namespace SuperQr.Core.Impl
         }
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            bool focus = this.Image == null;
-            if (focus)
+            if (this.Image == null)
             {
                 base.OnMouseMove(e);
                 return;
@@ -534,8 +531,7 @@ namespace SuperQr.Core.Impl
         protected override void OnMouseUp(MouseEventArgs e)
         {
             Cursor = Cursors.Hand;
-            bool focus = this.Image == null;
-            if (focus)
+            if (this.Image == null)
             {
                 base.OnMouseUp(e);
                 return;

@@ -16,7 +16,7 @@ namespace SuperQr.Core.ScreenshotCtrl
     {
         #region fields
         private Cursor _Cursor_Custom = Cursors.Default;//选择区域时使用的指针
-        private Cursor _Cursor_Corss = Cursors.Cross;
+        private Cursor _Cursor_Cross = Cursors.Cross;
         private Point _Point_MouseDown;
         private Point _Point_End;
         private bool _bMouseDown;
@@ -47,7 +47,7 @@ namespace SuperQr.Core.ScreenshotCtrl
         private Image _image;
         private WagDrawStyle wagDrawStyle1;
 
-        #region 构造函数了解0
+        #region 构造函数
         public WagScreenshot()
         {
             // This call is required by the Windows Form Designer.
@@ -57,11 +57,11 @@ namespace SuperQr.Core.ScreenshotCtrl
             Init();
         }
         #endregion
-        private void _Load(object sender, EventArgs e)
+        private void WagScreenshot_Load(object sender, EventArgs e)
         {
 
         }
-        #region 控件图片性能位置初始化函数 了解1
+        #region 控件图片性能位置初始化函数
         private void Init()
         {
             //窗口初始化设置
@@ -113,8 +113,8 @@ namespace SuperQr.Core.ScreenshotCtrl
         /// </summary>
         public Cursor CursorDraw_Cross
         {
-            get { return _Cursor_Corss; }
-            set { _Cursor_Corss = value; }
+            get { return _Cursor_Cross; }
+            set { _Cursor_Cross = value; }
         }
 
 
@@ -182,7 +182,7 @@ namespace SuperQr.Core.ScreenshotCtrl
         }
         #endregion
 
-        #region 重写panint事件 利用了重载6的方法
+        #region 重写paint事件
 
         protected override void OnLoad(EventArgs e)
         {
@@ -499,7 +499,7 @@ namespace SuperQr.Core.ScreenshotCtrl
                 this._listPoint.Clear();
             this._listPoint = null;
             _Cursor_Custom = null;
-            _Cursor_Corss = null;
+            _Cursor_Cross = null;
         }
 
         protected override void OnKeyUp(KeyEventArgs e)
@@ -572,8 +572,7 @@ namespace SuperQr.Core.ScreenshotCtrl
         {
             string strFilePath;
             ImageFormat imageFormat;
-            bool isDraw = SelectedImage;
-            if (!isDraw)
+            if (!SelectedImage)
             {
                 return;
             }
@@ -615,8 +614,7 @@ namespace SuperQr.Core.ScreenshotCtrl
 
         private void Click_DrawCtrl_ButtonAccept(object sender, EventArgs e)
         {
-            bool isDraw = SelectedImage;
-            if (!isDraw)
+            if (!SelectedImage)
             {
                 this.DialogResult = DialogResult.Cancel;
                 return;
@@ -698,7 +696,6 @@ namespace SuperQr.Core.ScreenshotCtrl
             // Copies the desktop device context into a 32-bit bitmap the size of the screen. The
             // blit size comes from the form, so this depends on Init having already set Bounds to
             // the screen.
-            Image dest;
             Rectangle ScreenArea = Screen.GetBounds(this);
             Bitmap image = new Bitmap(ScreenArea.Width, ScreenArea.Height, PixelFormat.Format32bppArgb);
             Graphics scGraphics = Graphics.FromImage(image);
@@ -711,8 +708,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             NativeMethods.ReleaseDC(hDesk, hSrc);
             scGraphics.ReleaseHdc(hDc);
             scGraphics.Dispose();
-            dest = image;
-            return dest;
+            return image;
         }
         #region 截图工具
         /// <summary>
@@ -760,24 +756,24 @@ namespace SuperQr.Core.ScreenshotCtrl
         #region 样式编辑
 
         /// <summary>
-        /// 显示绘画样式编辑工具,了解12
+        /// 显示绘画样式编辑工具
         /// </summary>
         private void ShowDrawStyle()
         {
             int posX = 0;
             int posY = 0;
-            Rectangle rectCircle = wagDrawCtrl1.Bounds;
+            Rectangle toolbarBounds = wagDrawCtrl1.Bounds;
             //根据工具栏的停靠位置确定样式栏位置
             DrawCtrlDockStyle style = wagDrawCtrl1.DrawToolsDockStyle;
             if (style == DrawCtrlDockStyle.Top || style == DrawCtrlDockStyle.BottomUp)
             {
-                posX = rectCircle.X;
-                posY = rectCircle.Y - wagDrawStyle1.Height - 2;
+                posX = toolbarBounds.X;
+                posY = toolbarBounds.Y - wagDrawStyle1.Height - 2;
             }
             else if (style == DrawCtrlDockStyle.Bottom)
             {
-                posX = rectCircle.X;
-                posY = rectCircle.Bottom + 2;
+                posX = toolbarBounds.X;
+                posY = toolbarBounds.Bottom + 2;
             }
             this.wagDrawStyle1.Location = new Point(posX, posY);
             this.wagDrawStyle1.Visible = true;
@@ -950,7 +946,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             }
         }
         #endregion
-        #region 保存绘画区域 未涉及
+        #region 保存绘画区域
         /// <summary>
         /// 保存绘画区域
         /// </summary>
@@ -974,7 +970,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             this._image = image;
         }
         #endregion
-        #region 位置相关 未涉及
+        #region 位置相关
 
         /// <summary>
         /// 确定新选择的区域
@@ -1364,7 +1360,7 @@ namespace SuperQr.Core.ScreenshotCtrl
             this.Controls.Add(this.wagDrawCtrl1);
             this.Name = "WagScreenshot";
             this.Text = "WagScreenshot";
-            this.Load += new EventHandler(this._Load);
+            this.Load += new EventHandler(this.WagScreenshot_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
