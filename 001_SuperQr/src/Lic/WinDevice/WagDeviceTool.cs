@@ -16,31 +16,27 @@ namespace SuperQr.Lic.WinDevice
         {
             // Runs any management query text as given; a malformed query fails when Get is
             // enumerated, not here.
-            var c = new ManagementObjectSearcher(search);
+            var searcher = new ManagementObjectSearcher(search);
 
-            foreach (ManagementObject x in c.Get())
+            foreach (ManagementObject obj in searcher.Get())
             {
                 Debug.WriteLine("");
                 Debug.WriteLine("******");
-                Debug.WriteLine(x.Path);
+                Debug.WriteLine(obj.Path);
 
-                foreach (var by in x.Properties)
+                foreach (var property in obj.Properties)
                 {
-                    string cv = "";
-
-                    bool cw = false;
+                    string value = "";
 
                     // Null property values print as an empty string, so missing and empty values
                     // look alike in the output.
-                    if (by.Value != null)
+                    if (property.Value != null)
                     {
-                        cw = true;
-
-                        cv = by.Value.ToString();
+                        value = property.Value.ToString();
                     }
 
                     // Each line reads name=value followed by the management type name.
-                    Debug.WriteLine(by.Name + "=" + cv + "  " + by.Type.ToString());
+                    Debug.WriteLine(property.Name + "=" + value + "  " + property.Type.ToString());
                 }
             }
         }
