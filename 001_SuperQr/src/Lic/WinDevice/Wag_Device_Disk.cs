@@ -248,17 +248,16 @@ namespace SuperQr.Lic.WinDevice
                             }
 
                             // 序列号.
-                            var diskSN22 = archive.Where(x => Regex.IsMatch(x.Key, @"physicaldrive" + Regex.Match(currentSysRunDisk, @"\d+$").Value));
+                            var matches = archive.Where(x => Regex.IsMatch(x.Key, @"physicaldrive" + Regex.Match(currentSysRunDisk, @"\d+$").Value));
 
                             // The key is matched with the pattern "physicaldrive" followed by the
                             // disk number. With an empty number this matches every physicaldrive
                             // tag, and "physicaldrive1" also matches "physicaldrive10".
-                            if (diskSN22.Any())
+                            if (matches.Any())
                             {
                                 // Only the first match in dictionary enumeration order is
                                 // returned.
-                                var diskSN33 = diskSN22.ElementAt(0);
-                                return diskSN33.Value;
+                                return matches.ElementAt(0).Value;
                             }
 
                             // An empty string means no system disk serial was found.
