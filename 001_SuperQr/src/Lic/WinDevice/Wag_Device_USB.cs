@@ -75,14 +75,14 @@ namespace SuperQr.Lic.WinDevice {
                     // Antecedent reads like Win32_DiskPartition.DeviceID="Disk #1, Partition #0".
                     // The quoted text is split at the comma to get "Disk #1", and dropping its
                     // first 6 characters ("Disk #") leaves the disk number "1".
-                    string DiskNumber2 = GetValueInQuotes(antecedent).Split(',')[0].Remove(0, 6).Trim();
+                    string diskNumber = GetValueInQuotes(antecedent).Split(',')[0].Remove(0, 6).Trim();
                     // Dependent quotes the logical disk id, for example "E:", which is why the
                     // drive letter is normalized to upper case with a trailing colon above.
                     string logDriver = GetValueInQuotes(dependent);
                     if (logDriver == driver)
                     {
                         var PNPDeviceID = "";
-                        var ok = GetPNPDeviceID2(DiskNumber2, ref PNPDeviceID);
+                        var ok = GetUsbDiskPNPDeviceID(diskNumber, ref PNPDeviceID);
                         if (ok)
                         {
                             return PNPDeviceID;
@@ -98,7 +98,7 @@ namespace SuperQr.Lic.WinDevice {
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool GetPNPDeviceID2(object diskNumber, ref string PNPDeviceID)
+        private static bool GetUsbDiskPNPDeviceID(object diskNumber, ref string PNPDeviceID)
         {
             using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive"))
             using (ManagementObjectCollection drives = searcher.Get())
@@ -133,9 +133,7 @@ namespace SuperQr.Lic.WinDevice {
             var ss = ((string)p_PNPDeviceID).Split('\\');
             var _PNPDeviceID = ss[ss.Length - 1];
             var ss2 = _PNPDeviceID.Split('&');
-            string d1 = ss2[0];
-            string d2 = d1;
-            return d2;
+            return ss2[0];
 
         }
 
