@@ -14,13 +14,11 @@ namespace SuperQr.Lic.Crypto
 		{
 			byte[] hash;
 			MD5 md = null;
-			byte[] performed;
 			md = new MD5CryptoServiceProvider();
 			hash = md.ComputeHash(data);
 			md.Clear();
 			md.Dispose();
-			performed = hash;
-			return performed;
+			return hash;
 		}
 
 		/// <summary>
