@@ -38,13 +38,13 @@ namespace SuperQr.Lic
                     if (reg == null) return false;
                 }
 
-                var name1 = reg.OpenSubKey(name, true);
-                if (name1 == null)
+                var subKey = reg.OpenSubKey(name, true);
+                if (subKey == null)
                 {
                     // The named subkey is created on first use, so the first call for a new name
                     // makes the key before writing the value.
-                    name1 = reg.CreateSubKey(name);
-                    if (name1 == null)
+                    subKey = reg.CreateSubKey(name);
+                    if (subKey == null)
                     {
                         return false;
                     }
@@ -52,8 +52,8 @@ namespace SuperQr.Lic
 				
 				// The value is stored as a string with the given kind; an exception from a kind
 				// that can't take a string is caught below and returns false.
-				name1.SetValue(key, value, valueKind);
-                name1.Close();
+				subKey.SetValue(key, value, valueKind);
+                subKey.Close();
                 reg.Close();
                 return true;
             }
@@ -86,26 +86,26 @@ namespace SuperQr.Lic
                 if (reg == null) return result;
             }
 
-            var name1 = reg.OpenSubKey(name, true);
-            if (name1 == null)
+            var subKey = reg.OpenSubKey(name, true);
+            if (subKey == null)
             {
                 // A read creates the named subkey if it is absent, so this method needs write
                 // access too; unlike SetValue, failures here are not caught.
-                name1 = reg.CreateSubKey(name);
-                if (name1 == null)
+                subKey = reg.CreateSubKey(name);
+                if (subKey == null)
                 {
                     return result;
                 }
             }
 
-            if (name1.GetValue(key) != null)
+            if (subKey.GetValue(key) != null)
             {
                 // GetValue is called twice; the result is whatever ToString gives for the stored
                 // kind.
-                result = name1.GetValue(key).ToString();
+                result = subKey.GetValue(key).ToString();
             }
 
-            name1.Close();
+            subKey.Close();
             reg.Close();
             return result;
         }
