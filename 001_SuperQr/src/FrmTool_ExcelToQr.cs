@@ -41,7 +41,7 @@ namespace SuperQr
             txt_qr_picture_data_font.Text = string.Format("{0}, {1}", font.Name, font.Size);
 
             cbo_qr_set_error_correction_level.SelectedIndex = 1;
-            cbo_alignment.SelectedIndex = 0;
+            cbo_alignment.SelectedIndex = (int)FrmTool_ExcelToQr_preview_header_pos.left;
 
             // 码制：SelectedValue 为 BarcodeFormat 的 int 值
             cbo_code_type.DisplayMember = "Key";

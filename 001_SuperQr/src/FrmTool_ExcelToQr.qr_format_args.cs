@@ -43,7 +43,7 @@ namespace SuperQr
             {
                 // Defaults to 2048 when a saved setting has no code_type, because Json.NET runs
                 // this constructor before it fills in properties.
-                code_type = 2048;
+                code_type = (int)ZXing.BarcodeFormat.QR_CODE;
             }
         }
 
