@@ -39,7 +39,7 @@ namespace SuperQr
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateOneQr(QrCodeArgs args,
                                  FrmTool_ExcelToQr.qr_format_args format,
-                                 FrmTool_ExcelToQr.qr_picture_data_args args3,
+                                 FrmTool_ExcelToQr.qr_picture_data_args pictureData,
                                  DataRow dr,
                                  bool preview,
                                  string path,
@@ -168,32 +168,32 @@ namespace SuperQr
 
             Bitmap result = x;
 
-            if (args3.enabled == "1")
+            if (pictureData.enabled == "1")
             {
-                string text2 = "";
+                string caption = "";
 
-                foreach (qr_picture_data_args._format_item item in args3.items.OrderBy((one) => one.sort_index))
+                foreach (qr_picture_data_args._format_item item in pictureData.items.OrderBy((one) => one.sort_index))
                 {
-                    string line = string.Format("{0}{1}{2}", item.name, args3.split, dr[item.col]);
+                    string line = string.Format("{0}{1}{2}", item.name, pictureData.split, dr[item.col]);
 
-                    text2 = text2 + "\r\n" + line;
+                    caption = caption + "\r\n" + line;
                 }
 
-                text2 = text2.Trim('\r', '\n');
+                caption = caption.Trim('\r', '\n');
 
-                if (!String.IsNullOrWhiteSpace(text2))
+                if (!String.IsNullOrWhiteSpace(caption))
                 {
-                    Font font = args3.font;
-                    Color color = args3.color;
+                    Font font = pictureData.font;
+                    Color color = pictureData.color;
                     SolidBrush brush = new SolidBrush(color);
 
                     Graphics measureGraphics = Graphics.FromImage(x);
-                    SizeF textSize = measureGraphics.MeasureString(text2 ?? "", font);
+                    SizeF textSize = measureGraphics.MeasureString(caption ?? "", font);
                     measureGraphics.Dispose();
 
-                    string[] lines = text2.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                    string[] lines = caption.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
-                    int topPadding = args3.spacing_qr_2_text;
+                    int topPadding = pictureData.spacing_qr_2_text;
                     // Height of the whole caption block; it is sized once and reused for the
                     // canvas height.
                     int textHeight = (int)textSize.Height;
@@ -213,11 +213,11 @@ namespace SuperQr
                     // Height adds one line_spacing per line even though spacing is only applied
                     // after each line. Example: code 200 high, padding 10, text 48, spacing 4,
                     // three lines gives 200 + 10 + 48 + 12 = 270.
-                    Bitmap py = new Bitmap(width,
-                                           x.Height + topPadding + textHeight + args3.line_spacing * lines.Length,
+                    Bitmap canvas = new Bitmap(width,
+                                           x.Height + topPadding + textHeight + pictureData.line_spacing * lines.Length,
                                            PixelFormat.Format32bppArgb);
 
-                    using (Graphics graphics = Graphics.FromImage(py))
+                    using (Graphics graphics = Graphics.FromImage(canvas))
                     {
                         // The canvas is 32bpp ARGB and otherwise transparent; the white fill gives
                         // a solid background in the saved PNG.
@@ -228,7 +228,7 @@ namespace SuperQr
 
                         graphics.DrawImage(x, imageLeft, 0, x.Width, x.Height);
 
-                        int top = x.Height + args3.spacing_qr_2_text;
+                        int top = x.Height + pictureData.spacing_qr_2_text;
 
                         // draw text line
                         string[] textLines = lines;
@@ -243,15 +243,15 @@ namespace SuperQr
 
                             int left = 0;
 
-                            bool alignLeft = args3.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.left;
+                            bool alignLeft = pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.left;
 
                             if (alignLeft)
                             {
-                                left = args3.margin_left;
+                                left = pictureData.margin_left;
                             }
                             else
                             {
-                                bool alignCenter = args3.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.center;
+                                bool alignCenter = pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.center;
 
                                 if (alignCenter)
                                 {
@@ -259,13 +259,13 @@ namespace SuperQr
                                 }
                                 else
                                 {
-                                    bool alignRight = args3.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.right;
+                                    bool alignRight = pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.right;
 
                                     if (alignRight)
                                     {
                                         // Any align value other than left, center or right leaves
                                         // the line at x = 0.
-                                        left = (int)(width - lineSize.Width) - args3.margin_left;
+                                        left = (int)(width - lineSize.Width) - pictureData.margin_left;
                                     }
                                 }
                             }
@@ -274,7 +274,7 @@ namespace SuperQr
 
                             // Each line is measured on its own and advances by its own height plus
                             // the spacing, so lines of different heights do not overlap.
-                            top += args3.line_spacing + (int)lineSize.Height;
+                            top += pictureData.line_spacing + (int)lineSize.Height;
 
                             lineIndex++;
                         }
@@ -283,7 +283,7 @@ namespace SuperQr
                     }
                     brush.Dispose();
 
-                    result = py;
+                    result = canvas;
                 }
             }
 
