@@ -253,7 +253,7 @@ namespace SuperQr
 
                 SuperQr.Core.QrCodeArgs qrArgs = GetQrArgs();
                 qr_format_args qrFormatArgs = GetQrFormatArgs();
-                qr_picture_data_args qrPictureDataargs = GetQrPictureDataArgs();
+                qr_picture_data_args qrPictureDataArgs = GetQrPictureDataArgs();
 
                 // The first data row holds the column titles, so it is excluded from the count; a
                 // sheet with only a title row gives a total of 0 and generates nothing.
@@ -284,7 +284,7 @@ namespace SuperQr
 
                     currCount += 1;
 
-                    CreateOneQr(qrArgs, qrFormatArgs, qrPictureDataargs, dataRow, false, savePath, DefaultQrFileNameSort);
+                    CreateOneQr(qrArgs, qrFormatArgs, qrPictureDataArgs, dataRow, false, savePath, DefaultQrFileNameSort);
 
                     progressBar1.Value = currCount;
 

@@ -56,8 +56,8 @@ namespace SuperQr
 
                 // True when at least one code was found; a null or empty result skips drawing, and
                 // the text box is then cleared to empty.
-                bool isNull = resArr != null && resArr.Length > 0;
-                if (isNull)
+                bool found = resArr != null && resArr.Length > 0;
+                if (found)
                 {
                     using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(img))
                     {
