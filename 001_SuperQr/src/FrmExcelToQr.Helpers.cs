@@ -151,7 +151,7 @@ namespace SuperQr
         /// braces.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FormatString2(object format, object arg0, object arg1)
+        internal static object FormatString(object format, object arg0, object arg1)
         {
             return string.Format((string)format, arg0, arg1);
         }
@@ -194,7 +194,7 @@ namespace SuperQr
         /// A null part is treated as an empty string, so the result is never null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConcatStrings3(object first, object second, object third)
+        internal static object ConcatStrings(object first, object second, object third)
         {
             return string.Concat((string)first, (string)second, (string)third);
         }
@@ -269,7 +269,7 @@ namespace SuperQr
         /// ArgumentNullException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CombinePath3(object first, object second, object third)
+        internal static object CombinePath(object first, object second, object third)
         {
             return Path.Combine((string)first, (string)second, (string)third);
         }
@@ -572,7 +572,7 @@ namespace SuperQr
         /// Throws FormatException if the format refers to a placeholder above {0}.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FormatString1(object format, object arg0)
+        internal static object FormatString(object format, object arg0)
         {
             return string.Format((string)format, arg0);
         }
