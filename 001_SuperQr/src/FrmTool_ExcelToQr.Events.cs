@@ -84,7 +84,7 @@ namespace SuperQr
 
         private void llbl_open_path_dest_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string path = (string)this.txt_path_desc.Text;
+            string path = this.txt_path_desc.Text;
             // An empty or missing folder is ignored without any message.
             if (Directory.Exists(path))
             {
