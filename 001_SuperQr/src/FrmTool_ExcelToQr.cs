@@ -275,9 +275,7 @@ namespace SuperQr
 
                     // The title row is skipped here rather than removed from _dt, because the grid
                     // and the format tables still read it.
-                    var flag = DefaultQrFileNameSort == 1;
-
-                    if (flag)
+                    if (DefaultQrFileNameSort == 1)
                     {
                         continue;
                     }
@@ -313,8 +311,7 @@ namespace SuperQr
         /// <param name="e"></param>
         private void dgv_excel_data_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            bool flag = e.ColumnIndex == col_preview.Index;
-            if (flag)
+            if (e.ColumnIndex == col_preview.Index)
             {
                 // Grid row 0 is the sheet's title row, so it has no code to preview.
                 if (e.RowIndex == 0)
@@ -345,30 +342,22 @@ namespace SuperQr
 
             // Combo index 0 to 3 maps to error correction levels L, M, Q and H; any other index
             // keeps the default M.
-            bool flag1 = cbo_qr_set_error_correction_level.SelectedIndex == 0;
-
-            if (flag1)
+            if (cbo_qr_set_error_correction_level.SelectedIndex == 0)
             {
                 e = "L";
             }
 
-            bool flag2 = cbo_qr_set_error_correction_level.SelectedIndex == 1;
-
-            if (flag2)
+            if (cbo_qr_set_error_correction_level.SelectedIndex == 1)
             {
                 e = "M";
             }
 
-            bool flag3 = cbo_qr_set_error_correction_level.SelectedIndex == 2;
-
-            if (flag3)
+            if (cbo_qr_set_error_correction_level.SelectedIndex == 2)
             {
                 e = "Q";
             }
 
-            bool flag4 = cbo_qr_set_error_correction_level.SelectedIndex == 3;
-
-            if (flag4)
+            if (cbo_qr_set_error_correction_level.SelectedIndex == 3)
             {
                 e = "H";
             }
@@ -378,14 +367,11 @@ namespace SuperQr
             SetQrMargin(qrArgs, m);
             SetQrErrorCorrectionLevel(qrArgs, e);
 
-            bool chk_logo_enabled = this.chk_logo_enabled.Checked;
-
             SetQrLogoBackColor(qrArgs, pnl_logo_bg_color.BackColor);
             SetQrLogoBackColorTransparent(qrArgs, rbtn_set_logo_bg_transparent.Checked);
-            SetQrLogoEnabled(qrArgs, chk_logo_enabled);
+            SetQrLogoEnabled(qrArgs, chk_logo_enabled.Checked);
 
-            var lbr = Convert.ToInt32(nud_logo_border_type2_corner_radius.Value);
-            SetQrLogoBorderCornerRadius(qrArgs, lbr);
+            SetQrLogoBorderCornerRadius(qrArgs, Convert.ToInt32(nud_logo_border_type2_corner_radius.Value));
 
             SetQrLogo(qrArgs, _imageLogo);
 
