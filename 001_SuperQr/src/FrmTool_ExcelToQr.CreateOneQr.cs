@@ -78,9 +78,7 @@ namespace SuperQr
                         values[one.name] = dr[one.col].ToString();
                     }
 
-                    string json = JsonConvert.SerializeObject(values, format.mode_json_format == "1" ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None);
-
-                    c = json;
+                    c = JsonConvert.SerializeObject(values, format.mode_json_format == "1" ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None);
                 }
                 else if (format.mode == "url")
                 {
@@ -89,13 +87,9 @@ namespace SuperQr
 
                     foreach (qr_format_args._format_item one in items)
                     {
-                        string value = "";
+                        string value = dr[one.col].ToString();
 
-                        value = dr[one.col].ToString();
-
-                        bool encode = format.mode_url_encode == "1";
-
-                        if (encode)
+                        if (format.mode_url_encode == "1")
                         {
                             // Only values are encoded; keys and the base address in mode_url_root
                             // are used as typed. With no items the result is the base address
@@ -105,9 +99,7 @@ namespace SuperQr
 
                         string pair = one.name + "=" + value;
 
-                        bool first = count == 0;
-
-                        if (first)
+                        if (count == 0)
                         {
                             query = query + pair;
                         }
@@ -119,9 +111,7 @@ namespace SuperQr
                         count++;
                     }
 
-                    string url = format.mode_url_root + "?" + query;
-
-                    c = url;
+                    c = format.mode_url_root + "?" + query;
                 }
             }
             else
@@ -231,37 +221,29 @@ namespace SuperQr
                         int top = x.Height + pictureData.spacing_qr_2_text;
 
                         // draw text line
-                        string[] textLines = lines;
-
                         int lineIndex = 0;
 
-                        while (lineIndex < textLines.Length)
+                        while (lineIndex < lines.Length)
                         {
-                            string lineText = textLines[lineIndex];
+                            string lineText = lines[lineIndex];
 
                             SizeF lineSize = graphics.MeasureString(lineText ?? "", font);
 
                             int left = 0;
 
-                            bool alignLeft = pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.left;
-
-                            if (alignLeft)
+                            if (pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.left)
                             {
                                 left = pictureData.margin_left;
                             }
                             else
                             {
-                                bool alignCenter = pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.center;
-
-                                if (alignCenter)
+                                if (pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.center)
                                 {
                                     left = (int)((width - lineSize.Width) / 2f);
                                 }
                                 else
                                 {
-                                    bool alignRight = pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.right;
-
-                                    if (alignRight)
+                                    if (pictureData.alignment == (int)FrmTool_ExcelToQr_preview_header_pos.right)
                                     {
                                         // Any align value other than left, center or right leaves
                                         // the line at x = 0.
@@ -321,9 +303,7 @@ namespace SuperQr
         {
             // Only errors in the first column get a message. Since ThrowException is left unset,
             // errors in other columns fall to the grid's default handling.
-            bool c = e.ColumnIndex == 0;
-
-            if (c)
+            if (e.ColumnIndex == 0)
             {
                 MessageBox.Show("请填写数字 --> " + e.Exception.Message);
 
