@@ -260,8 +260,6 @@ namespace SuperQr
 
                             lineIndex++;
                         }
-
-                        graphics.Dispose();
                     }
                     brush.Dispose();
 
