@@ -33,9 +33,7 @@ namespace SuperQr
                 x += resultPoint.X;
                 y += resultPoint.Y;
             }
-            float tmpX = x / n;
-            float tmpY = y / n;
-            return new System.Drawing.PointF(tmpX, tmpY);
+            return new System.Drawing.PointF(x / n, y / n);
         }
         private void FileDecode(string file)
         {
@@ -115,8 +113,7 @@ namespace SuperQr
 
         private void _DragDropDecode(object sender, DragEventArgs e)
         {
-            var b = e.Data.GetDataPresent(DataFormats.FileDrop);
-            if (b)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 var data = e.Data.GetData(DataFormats.FileDrop) as string[];
                 // Only the first dropped file is decoded; any others are ignored.
@@ -127,8 +124,7 @@ namespace SuperQr
 
         private void _DragEnterDecode(object sender, DragEventArgs e)
         {
-            var b = e.Data.GetDataPresent(DataFormats.FileDrop);
-            if (b == false)
+            if (!e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 e.Effect = DragDropEffects.None;
                 return;
@@ -151,15 +147,14 @@ namespace SuperQr
                 System.Drawing.Image img = null;
                 using (SuperQr.Core.ScreenshotCtrl.WagScreenshot frm = new SuperQr.Core.ScreenshotCtrl.WagScreenshot())
                 {
-                    bool isOk = frm.ShowDialog() == DialogResult.OK;
-                    if (!isOk) { return; } img = frm.Image;
+                    if (frm.ShowDialog() != DialogResult.OK) { return; } img = frm.Image;
                 }
                 // The capture goes to the clipboard before decoding, so it is kept even if no code
                 // is found.
                 System.Windows.Forms.Clipboard.SetImage(img);
 
                 string exeDir = AppDomain.CurrentDomain.BaseDirectory;
-                string dir = System.IO.Path.Combine(exeDir, "cache", "screenshot"); bool isDir = System.IO.Directory.Exists(dir); while (isDir == false) { System.IO.Directory.CreateDirectory(dir); break; }
+                string dir = System.IO.Path.Combine(exeDir, "cache", "screenshot"); if (!System.IO.Directory.Exists(dir)) { System.IO.Directory.CreateDirectory(dir); }
                 // Millisecond timestamps keep each saved capture under its own file name.
                 _file = System.IO.Path.Combine(dir, DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".png");
                 img.Save(_file);
