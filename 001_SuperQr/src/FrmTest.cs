@@ -155,14 +155,12 @@ namespace SuperQr
             args.Width = width;
             args.Height = height;
             args.Margin = margin;
-            var logo = _imageLogo;
             args.LogoEnabled = this.chk_logo_enabled.Checked;
             // The logo is passed even when chk_logo_enabled is off. LogoEnabled is the flag that
             // tells them apart.
-            args.Logo = logo;
-            var logoBgTransparent = this.rbtn_set_logo_bg_transparent.Checked;
+            args.Logo = _imageLogo;
             args.LogoBackColor = this.pnl_logo_bg_color.BackColor;
-            args.LogoBackColorTransparent = logoBgTransparent;
+            args.LogoBackColorTransparent = this.rbtn_set_logo_bg_transparent.Checked;
             if (this.rbtn_ErrorCorrectionLevel_H.Checked)
             {
                 args.ErrorCorrectionLevel = "H";
