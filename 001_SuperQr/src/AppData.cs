@@ -117,7 +117,7 @@ namespace SuperQr
             Stream s;
 
             int length;
-            byte[] buf, o = null;
+            byte[] buf;
             a = Assembly.GetExecutingAssembly();
 
 
@@ -130,9 +130,7 @@ namespace SuperQr
             s.Read(buf, 0, length);
             s.Close();
 
-            o = buf;
-
-            return o;
+            return buf;
         }
     }
 }
