@@ -394,7 +394,7 @@ namespace SuperQr
         /// ColumnIndex can be -1 for events raised on a row header, so it must not be used to index
         /// the columns without a check.
         /// </summary>
-        internal static int GetCellColumnIndex(object args)
+        internal static int GetCancelColumnIndex(object args)
         {
             return ((DataGridViewCellCancelEventArgs)args).ColumnIndex;
         }
